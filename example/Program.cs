@@ -1,0 +1,72 @@
+using System;
+using System.Globalization;
+using UnityEngine;
+
+/// <summary>
+/// The host: builds the mission or the menu scene, plays it at a fixed step and takes one command a line.
+/// </summary>
+public static class Program
+{
+	public const float Step = 0.02f;
+
+	public static int Main(string[] args)
+	{
+		string scene = args.Length > 0 ? args[0] : "mission";
+		if (scene == "mission")
+			MissionScene.Build();
+		else if (scene == "menu")
+			MenuScene.Build();
+		else
+		{
+			Console.Error.WriteLine("usage: example mission|menu");
+			return 2;
+		}
+		Host.Frame(Step);
+		string line;
+		while ((line = Console.ReadLine()) != null && Run(line))
+		{
+		}
+		PlayerPrefs.Save();
+		return 0;
+	}
+
+	// send <object> <message> [number], touch <dx> <dy>, scroll <value>, wait <seconds>, quit.
+	public static bool Run(string line)
+	{
+		string[] words = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0)
+			return true;
+		switch (words[0])
+		{
+		case "quit":
+			return false;
+		case "send":
+			GameObject target = GameObject.Find(words[1]);
+			if (target)
+				target.SendMessage(words[2], words.Length > 3 ? (object)Number(words[3]) : null);
+			else
+				Console.WriteLine("no object " + words[1]);
+			break;
+		case "touch":
+			Input.Feed(Input.mousePosition, false, false, new Touch { phase = TouchPhase.Moved, position = new Vector2(512f, 384f), deltaPosition = new Vector2(Number(words[1]), Number(words[2])) });
+			break;
+		case "scroll":
+			UnityEngine.Object.FindObjectOfType<tk2dUIScrollbar>().Value = Number(words[1]);
+			break;
+		case "wait":
+			for (float t = Number(words[1]); t > 1e-4f; t -= Step)
+				Host.Frame(Step);
+			return true;
+		default:
+			Console.WriteLine("unknown command " + words[0]);
+			return true;
+		}
+		Host.Frame(Step);
+		return true;
+	}
+
+	static float Number(string word)
+	{
+		return float.Parse(word, CultureInfo.InvariantCulture);
+	}
+}

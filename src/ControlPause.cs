@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ControlPause : MonoBehaviour
+{
+	public Camera uicamera;
+}

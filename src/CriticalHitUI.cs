@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class CriticalHitUI : MonoBehaviour
+{
+	public void show()
+	{
+	}
+}

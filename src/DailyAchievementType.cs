@@ -1,0 +1,6 @@
+public enum DailyAchievementType
+{
+	KILL_ZOMBIES,
+	TIMES_PLAYED,
+	USE_OBJECT
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A daily achievement for killing zombies.
+/// </summary>
+public class KillZombiesReward : DailyAchievement
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ModeTutorial : MonoBehaviour
+{
+	public void ActivarTutorialGame(int id)
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class RadarControl : MonoBehaviour
+{
+	public void activarRadar()
+	{
+	}
+
+	public void desactivarRadar()
+	{
+	}
+}

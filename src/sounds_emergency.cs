@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class sounds_emergency : MonoBehaviour
+{
+	public void muting()
+	{
+	}
+}

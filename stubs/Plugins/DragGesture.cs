@@ -1,0 +1,10 @@
+// Stand-in for FingerGestures' drag gesture: its state and where the finger started, is and last moved.
+using UnityEngine;
+
+public class DragGesture
+{
+	public GestureRecognitionState State;
+	public Vector2 StartPosition;
+	public Vector2 Position;
+	public Vector2 DeltaMove;
+}

@@ -1,0 +1,8 @@
+// Stand-in for FingerGestures' gesture states: the ones the game tests.
+public enum GestureRecognitionState
+{
+	Started,
+	InProgress,
+	Failed,
+	Ended
+}

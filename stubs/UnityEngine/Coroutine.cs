@@ -1,0 +1,15 @@
+// Stand-in for UnityEngine.Coroutine: a running coroutine, which another can wait for.
+using System.Collections;
+
+namespace UnityEngine
+{
+	public sealed class Coroutine
+	{
+		internal MonoBehaviour owner;
+		internal IEnumerator routine;
+		internal bool done;
+		internal float due;
+		internal int frame;
+		internal Coroutine waitFor;
+	}
+}
