@@ -4,7 +4,8 @@ using static SceneParts;
 
 /// <summary>
 /// The mission scene as its scene file holds it, with the mission chosen as the menu leaves it: map 2, type 1,
-/// mission 1 (no tutorial), two objective zombies and a human, spawn 0, the rifle and the pistol.
+/// mission 1 (no tutorial), two objective zombies (one walks to the human), a help box, spawn 0, the rifle
+/// and the pistol.
 /// </summary>
 public static class MissionScene
 {
@@ -49,10 +50,14 @@ public static class MissionScene
 		Weapon(4, "idle_rpg", "shoot_rpg", "recarga_rpg");
 
 		Box("ground", null, new Vector3(0f, -0.5f, 50f), new Vector3(200f, 1f, 200f), 0);
-		GameObject human = Person("human1", new Vector3(-6f, 0f, 40f), true, null);
-		Person("zombie1", new Vector3(0f, 0f, 40f), false, human.transform);
-		Person("zombie2", new Vector3(6f, 0f, 40f), false, human.transform);
-		Add<createmutantes>("createmutantes", null);
+		createmutantes mutantes = Add<createmutantes>("createmutantes", null);
+		PersonControl2 human = Person(mutantes, "human1", new Vector3(-4f, 0f, 12f), true, null);
+		Person(mutantes, "zombie1", new Vector3(0f, 0f, 40f), false, human.transform).waypoints_intermedios.Add(Make("waypoint1", null, new Vector3(0f, 0f, 14f)).transform);
+		Person(mutantes, "zombie2", new Vector3(6f, 0f, 40f), false, null);
+		Box("boxhelp", null, new Vector3(0f, 4f, 30f), Vector3.one, 20).gameObject.AddComponent<boxhelp>();
+		ModeTutorial tutorial = Add<ModeTutorial>("MODE_TUTORIAL", null);
+		tutorial.texto = Add<tk2dTextMesh>("tutorial", tutorial.transform);
+		Prefab("Prefabs/MODE_TUTORIAL", tutorial.gameObject);
 
 		Transform spawns = Make("SpawnsPlayer", null, Vector3.zero).transform;
 		Add<SpawnPlayerValues>("spawn0", spawns).transform.position = new Vector3(0f, 1.7f, 0f);
@@ -81,7 +86,7 @@ public static class MissionScene
 		weather.weathers_pos[0].eulerAngles = new Vector3(50f, 30f, 0f);
 		weather.weathers_pos[1].eulerAngles = new Vector3(20f, 200f, 0f);
 		weather.weathers_pos[2].eulerAngles = new Vector3(80f, 0f, 0f);
-		Add<FingerManager>("FingerManager", null);
+		Add<FingerManager>("FingerManager", null).gameObject.AddComponent<FingerGestures>();
 		return Player();
 	}
 
@@ -94,23 +99,24 @@ public static class MissionScene
 		Prefab("Prefabs/Weapons/weapon" + id, weapon);
 	}
 
-	// A character: its controller on the root, and head and body colliders on layer 8.
-	static GameObject Person(string name, Vector3 position, bool ishuman, Transform target)
+	// A character: its controller on the root, and head and body colliders on layer 8. A zombie with a
+	// target walks to it.
+	static PersonControl2 Person(createmutantes mutantes, string name, Vector3 position, bool ishuman, Transform target)
 	{
 		PersonControl2 person = Add<PersonControl2>(name, null);
+		mutantes.persons.Add(person);
 		person.transform.position = position;
 		person.ishuman = ishuman;
 		person.isobjetive = ishuman ? 0 : 1;
-		person.damage_objetive = 100f;
-		person.actualspeed = 1f;
-		person.tr = person.transform;
+		person.damage_objetive = 50f;
+		person.actualspeed = 2f;
 		person.initialpos = Make(name + "_start", null, position).transform;
 		person.targetOfthePerson = target;
 		ZombieBodyParameter head = Box("head", person.transform, new Vector3(0f, 1.7f, 0f), new Vector3(0.4f, 0.4f, 0.4f), 8).gameObject.AddComponent<ZombieBodyParameter>();
 		head.zone_body = 1;
 		head.damage_multiplier = 3f;
 		Box("body", person.transform, new Vector3(0f, 0.9f, 0f), new Vector3(0.6f, 1.2f, 0.4f), 8).gameObject.AddComponent<ZombieBodyParameter>().damage_multiplier = 1f;
-		return person.gameObject;
+		return person;
 	}
 
 	// A bullet that carries a camera to the kill; the missile's camera waits until it is fired.

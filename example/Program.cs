@@ -48,10 +48,11 @@ public static class Program
 				Console.WriteLine("no object " + words[1]);
 			break;
 		case "touch":
-			Input.Feed(Input.mousePosition, false, false, new Touch { phase = TouchPhase.Moved, position = new Vector2(512f, 384f), deltaPosition = new Vector2(Number(words[1]), Number(words[2])) });
+			Finger(TouchPhase.Moved, new Vector2(Number(words[1]), Number(words[2])));
 			break;
 		case "scroll":
 			UnityEngine.Object.FindObjectOfType<tk2dUIScrollbar>().Value = Number(words[1]);
+			Finger(TouchPhase.Stationary, Vector2.zero);
 			break;
 		case "wait":
 			for (float t = Number(words[1]); t > 1e-4f; t -= Step)
@@ -63,6 +64,12 @@ public static class Program
 		}
 		Host.Frame(Step);
 		return true;
+	}
+
+	// A finger on the screen for the next frame; it lifts the frame after.
+	static void Finger(TouchPhase phase, Vector2 delta)
+	{
+		Input.Feed(Input.mousePosition, false, false, new Touch { phase = phase, position = new Vector2(512f, 384f), deltaPosition = delta });
 	}
 
 	static float Number(string word)

@@ -428,12 +428,11 @@ public class AutoFireCS : MonoBehaviour
 		{
 			return;
 		}
-		int id_arma = WeaponsManager.id_arma_primaria;
+		int id_arma = WeaponsManager.id_arma_selected;
 		if (DeadHunter.es_arma_cedida)
 		{
 			id_arma = DeadHunter.id_arma_cedida;
 		}
-		// The scope check uses the primary (or lent) weapon id, not the selected one.
 		int hasScopeZoom = WeaponsManager.has_mirilla_zoom[id_arma];
 		if (DeadHunter.iszoom && hasScopeZoom == 1)
 		{

@@ -2,7 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
-/// Controls a zombie or a human, on the root of the character.
+/// Controls a zombie or a human, on the root of the character. Once active, a live zombie walks
+/// through its waypoints to its target person and bites it once.
 /// </summary>
 public class PersonControl2 : MonoBehaviour
 {
@@ -28,15 +29,72 @@ public class PersonControl2 : MonoBehaviour
 	public Transform linkMovementTransform;
 	public bool linkMovementBool;
 
+	// Set by createmutantes: walking, and stopped for a moment.
+	public bool isActive;
+	public bool frozen;
+	public float bite_distance = 1f;
+	int waypoint;
+
+	void Awake()
+	{
+		tr = transform;
+	}
+
+	void Update()
+	{
+		if (!isActive || frozen || isdead || ishuman || !targetOfthePerson)
+		{
+			return;
+		}
+		Transform goal = waypoint < waypoints_intermedios.Count ? waypoints_intermedios[waypoint] : targetOfthePerson;
+		tr.LookAt(new Vector3(goal.position.x, tr.position.y, goal.position.z));
+		tr.position = Vector3.MoveTowards(tr.position, goal.position, actualspeed * Time.deltaTime);
+		if (goal != targetOfthePerson)
+		{
+			if (Vector3.Distance(tr.position, goal.position) < 0.1f)
+			{
+				waypoint++;
+			}
+		}
+		else if (Vector3.Distance(tr.position, goal.position) <= bite_distance)
+		{
+			morder();
+		}
+	}
+
+	// One bite: the bitten human turns into a zombie that counts toward the objective.
+	void morder()
+	{
+		AutoFireCS autofire = Object.FindObjectOfType<AutoFireCS>();
+		PersonControl2 human = targetOfthePerson.root.GetComponent<PersonControl2>();
+		targetOfthePerson = null;
+		autofire.lastzombiemordiendo_pos = tr.position;
+		autofire.humano_atacado();
+		autofire.activarCamMordido(tr.position);
+		if (human && human.ishuman)
+		{
+			human.ishuman = false;
+			human.isobjetive = 1;
+			autofire.add_zombie_panels_zombies();
+		}
+	}
+
 	public void changeSpeedAndAnimation(float speed, float animationSpeed)
 	{
+		actualspeed = speed;
 	}
 
 	public void slowmotion_die()
 	{
+		isActive = false;
 	}
 
 	public void activaBody(float power, float multiplier, Vector3 force, Transform part, Vector3 point, int zone_body)
 	{
+		damage += power * multiplier;
+		if (damage >= damage_objetive)
+		{
+			isdead = true;
+		}
 	}
 }

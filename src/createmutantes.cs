@@ -6,31 +6,54 @@ using System.Collections.Generic;
 /// </summary>
 public class createmutantes : MonoBehaviour
 {
+	// The scene's characters, and what else moves in it.
+	public List<PersonControl2> persons = new List<PersonControl2>();
+	public List<Animation> scene_animations = new List<Animation>();
+	public List<GameObject> rain = new List<GameObject>();
 	public List<Transform> dogstr = new List<Transform>();
 	public List<dogControl> dogs_controls = new List<dogControl>();
 
 	public void activarZombies()
 	{
+		DeadHunter.status_game = 2;
+		foreach (PersonControl2 person in persons)
+		{
+			person.isActive = true;
+		}
 	}
 
 	public void findejuego()
 	{
+		foreach (PersonControl2 person in persons)
+		{
+			person.isActive = false;
+		}
 	}
 
 	public void freezeSceneAnimations()
 	{
+		foreach (Animation anim in scene_animations)
+		{
+			anim.enabled = false;
+		}
 	}
 
 	public void unfreezeSceneAnimations()
 	{
+		foreach (Animation anim in scene_animations)
+		{
+			anim.enabled = true;
+		}
 	}
 
 	public void freezeAllanimations()
 	{
+		freeze(true);
 	}
 
 	public void UnfreezeAllanimations()
 	{
+		freeze(false);
 	}
 
 	public void UpdateSpeedAllanimations(bool slow)
@@ -39,10 +62,18 @@ public class createmutantes : MonoBehaviour
 
 	public void freeze_rain()
 	{
+		foreach (GameObject drops in rain)
+		{
+			drops.SetActive(false);
+		}
 	}
 
 	public void UNfreeze_rain()
 	{
+		foreach (GameObject drops in rain)
+		{
+			drops.SetActive(true);
+		}
 	}
 
 	public void activar_warnings()
@@ -76,5 +107,13 @@ public class createmutantes : MonoBehaviour
 
 	public void create_dog_warning()
 	{
+	}
+
+	void freeze(bool value)
+	{
+		foreach (PersonControl2 person in persons)
+		{
+			person.frozen = value;
+		}
 	}
 }

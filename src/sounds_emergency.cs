@@ -4,5 +4,9 @@ public class sounds_emergency : MonoBehaviour
 {
 	public void muting()
 	{
+		foreach (AudioSource sound in GetComponents<AudioSource>())
+		{
+			sound.Stop();
+		}
 	}
 }
