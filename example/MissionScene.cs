@@ -51,6 +51,9 @@ public static class MissionScene
 
 		Box("ground", null, new Vector3(0f, -0.5f, 50f), new Vector3(200f, 1f, 200f), 0);
 		createmutantes mutantes = Add<createmutantes>("createmutantes", null);
+		mutantes.normal_material = new Material { name = "normal" };
+		mutantes.spanky_material = new Material { name = "spanky" };
+		mutantes.radar_material = new Material { name = "radar" };
 		PersonControl2 human = Person(mutantes, "human1", new Vector3(-4f, 0f, 12f), true, null);
 		Person(mutantes, "zombie1", new Vector3(0f, 0f, 40f), false, human.transform).waypoints_intermedios.Add(Make("waypoint1", null, new Vector3(0f, 0f, 14f)).transform);
 		Person(mutantes, "zombie2", new Vector3(6f, 0f, 40f), false, null);
@@ -58,6 +61,12 @@ public static class MissionScene
 		ModeTutorial tutorial = Add<ModeTutorial>("MODE_TUTORIAL", null);
 		tutorial.texto = Add<tk2dTextMesh>("tutorial", tutorial.transform);
 		Prefab("Prefabs/MODE_TUTORIAL", tutorial.gameObject);
+		Prefab("Prefabs/dog", Add<dogControl>("dog", null).gameObject);
+		Prefab("Prefabs/uiIAPurchases", Add<DHStorekit>("uiIAPurchases", null).gameObject);
+		RadarControl radar = Add<RadarControl>("radarcells_game", null);
+		radar.pantalla = Make("pantalla", radar.transform, Vector3.zero);
+		radar.pantalla.SetActive(false);
+		Prefab("Prefabs/radarcells_game", radar.gameObject);
 
 		Transform spawns = Make("SpawnsPlayer", null, Vector3.zero).transform;
 		Add<SpawnPlayerValues>("spawn0", spawns).transform.position = new Vector3(0f, 1.7f, 0f);
@@ -110,6 +119,9 @@ public static class MissionScene
 		person.isobjetive = ishuman ? 0 : 1;
 		person.damage_objetive = 50f;
 		person.actualspeed = 2f;
+		person.gameObject.AddComponent<Renderer>().material = mutantes.normal_material;
+		person.warning = Make("warning", person.transform, new Vector3(0f, 2.5f, 0f));
+		person.warning.SetActive(false);
 		person.initialpos = Make(name + "_start", null, position).transform;
 		person.targetOfthePerson = target;
 		ZombieBodyParameter head = Box("head", person.transform, new Vector3(0f, 1.7f, 0f), new Vector3(0.4f, 0.4f, 0.4f), 8).gameObject.AddComponent<ZombieBodyParameter>();

@@ -32,6 +32,8 @@ public class PersonControl2 : MonoBehaviour
 	// Set by createmutantes: walking, and stopped for a moment.
 	public bool isActive;
 	public bool frozen;
+	// Shown by createmutantes while the zombie nears its target.
+	public GameObject warning;
 	public float bite_distance = 1f;
 	int waypoint;
 

@@ -10,6 +10,14 @@ public class createmutantes : MonoBehaviour
 	public List<PersonControl2> persons = new List<PersonControl2>();
 	public List<Animation> scene_animations = new List<Animation>();
 	public List<GameObject> rain = new List<GameObject>();
+	public Material normal_material;
+	public Material spanky_material;
+	public Material radar_material;
+	// With the spanky bar, zombies walk at this part of their speed.
+	public float spanky_speed = 0.25f;
+	// A walking zombie this close to its target shows its warning.
+	public float warning_distance = 8f;
+	bool warnings = true;
 	public List<Transform> dogstr = new List<Transform>();
 	public List<dogControl> dogs_controls = new List<dogControl>();
 
@@ -58,6 +66,10 @@ public class createmutantes : MonoBehaviour
 
 	public void UpdateSpeedAllanimations(bool slow)
 	{
+		foreach (PersonControl2 person in persons)
+		{
+			person.actualspeed = slow ? person.actualspeed * spanky_speed : person.actualspeed / spanky_speed;
+		}
 	}
 
 	public void freeze_rain()
@@ -78,35 +90,75 @@ public class createmutantes : MonoBehaviour
 
 	public void activar_warnings()
 	{
+		warnings = true;
 	}
 
 	public void desactivar_warnings()
 	{
+		warnings = false;
 	}
 
 	public void activarSpankyMatZombies()
 	{
+		materiales(spanky_material, false);
 	}
 
 	public void desactivarSpankyMatZombies()
 	{
+		materiales(normal_material, false);
 	}
 
 	public void activarRadarMatPersons()
 	{
+		materiales(radar_material, true);
 	}
 
 	public void desactivarRadarMatPersons()
 	{
+		materiales(normal_material, true);
 	}
 
 	public PersonControl2 zombieMasPeligrosoParaPerro()
 	{
-		return null;
+		// The live zombie closest to its target.
+		PersonControl2 closest = null;
+		float best = float.MaxValue;
+		foreach (PersonControl2 person in persons)
+		{
+			if (!person.isdead && !person.ishuman && person.targetOfthePerson && Vector3.Distance(person.tr.position, person.targetOfthePerson.position) < best)
+			{
+				best = Vector3.Distance(person.tr.position, person.targetOfthePerson.position);
+				closest = person;
+			}
+		}
+		return closest;
 	}
 
 	public void create_dog_warning()
 	{
+		Debug.Log(LoadLanguage.gettext("A HELPER DOG IS ON ITS WAY!!"));
+	}
+
+	void Update()
+	{
+		foreach (PersonControl2 person in persons)
+		{
+			if (person.warning)
+			{
+				person.warning.SetActive(warnings && person.isActive && !person.isdead && person.targetOfthePerson && Vector3.Distance(person.tr.position, person.targetOfthePerson.position) < warning_distance);
+			}
+		}
+	}
+
+	void materiales(Material material, bool humans)
+	{
+		foreach (PersonControl2 person in persons)
+		{
+			if (humans || !person.ishuman)
+			{
+				person.renderer.material = material;
+			}
+		}
 	}
 
 	void freeze(bool value)

@@ -150,7 +150,9 @@ public class MissionTests
 		AutoFireCS player = MissionScene.Build();
 		LoadMission.human_died_permitted = 1;
 		Play.Run("wait 0.02", "send Player startgame");
-		Assert.Contains("zombies: 3", Play.Output(() => Play.Run("wait 16")));
+		Play.Run("wait 14");
+		Assert.True(GameObject.Find("zombie1/warning"));
+		Assert.Contains("zombies: 3", Play.Output(() => Play.Run("wait 2")));
 		Assert.Equal(4, DeadHunter.status_game);
 		Assert.False(Person("human1").ishuman);
 		Assert.True(player.CamMordido.enabled);
