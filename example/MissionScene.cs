@@ -5,7 +5,7 @@ using static SceneParts;
 /// <summary>
 /// The mission scene as its scene file holds it, with the mission chosen as the menu leaves it: map 2, type 1,
 /// mission 1 (no tutorial), two objective zombies (one walks to the human), a help box, spawn 0, the rifle
-/// and the pistol.
+/// and the pistol. The car and the helicopter take part only in a car or helicopter mission.
 /// </summary>
 public static class MissionScene
 {
@@ -80,6 +80,13 @@ public static class MissionScene
 		CameraPathBezierAnimator path = Add<CameraPathBezierAnimator>("PathCamera1", paths);
 		path.gameObject.AddComponent<Camera>().enabled = false;
 		path.pathTime = 2f;
+		CameraPathBezierAnimator heliPath = Add<CameraPathBezierAnimator>("PathCameraHelicopter", paths);
+		heliPath.gameObject.AddComponent<Camera>().enabled = false;
+		heliPath.pathTime = 2f;
+		Add<AudioSource>("car", null).gameObject.AddComponent<AICar>().transform.position = new Vector3(30f, 0f, 60f);
+		HelicopterController helicopter = Add<HelicopterController>("helicopter", null);
+		helicopter.gameObject.AddComponent<AudioSource>();
+		helicopter.helicopter_obj = Make("helicopter_obj", helicopter.transform, new Vector3(0f, 20f, -10f));
 
 		TriggerBulletCam bulletCams = Add<TriggerBulletCam>("TriggerBulletCam", null);
 		bulletCams.camref_whenzombiemuerde = Add<Camera>("camref_whenzombiemuerde", bulletCams.transform);

@@ -36,6 +36,11 @@ public class PersonControl2 : MonoBehaviour
 	public GameObject warning;
 	public float bite_distance = 1f;
 	int waypoint;
+	// The link being followed, and the poses it was taken from.
+	Transform linked;
+	Vector3 link_offset;
+	Quaternion link_start;
+	Quaternion rotation_start;
 
 	void Awake()
 	{
@@ -44,6 +49,22 @@ public class PersonControl2 : MonoBehaviour
 
 	void Update()
 	{
+		// A rider keeps its offset from what carries it, and turns with it when linkRotationBool.
+		Transform link = linkMovementBool ? linkMovementTransform : (islinktobarco ? barcotransf : null);
+		if (link)
+		{
+			if (link != linked)
+			{
+				linked = link;
+				link_offset = tr.position - link.position;
+				link_start = link.rotation;
+				rotation_start = tr.rotation;
+			}
+			Quaternion turn = linkMovementBool && linkRotationBool ? link.rotation * Quaternion.Inverse(link_start) : Quaternion.identity;
+			tr.position = link.position + turn * link_offset;
+			tr.rotation = turn * rotation_start;
+			return;
+		}
 		if (!isActive || frozen || isdead || ishuman || !targetOfthePerson)
 		{
 			return;

@@ -22,8 +22,7 @@ public class SpawnLinkMove : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		// Snaps to the link's world position every frame, so this follows it without being
-		// parented.
-		if (linkTransform)  this.mytr.position = linkTransform.position;
+		// Follows the link at its starting offset every frame, without being parented.
+		if (linkTransform)  this.mytr.position = linkTransform.position + this.initialpos_diference;
 	}
 }

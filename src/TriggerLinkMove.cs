@@ -34,9 +34,7 @@ public class TriggerLinkMove : MonoBehaviour
             if (pc && !pc.isdead && this.linkTransform)
 			{
 				pc.linkRotationBool = this.linkRotation;
-				// The player is linked to this trigger's own transform; linkTransform is only
-				// checked for presence.
-				pc.linkMovementTransform = this.transform;
+				pc.linkMovementTransform = this.linkTransform;
 				pc.linkMovementBool = true;
 				// Only one player links per trigger.
 				this.hidecollider();
