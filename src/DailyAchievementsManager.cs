@@ -47,9 +47,16 @@ public class DailyAchievementsManager {
         
         if (!SaveLoadData.exist(KEY_ACH1_TYPE))
         {
+            createAchievements();
         }
         else
         {
+            currentAchs = new List<DailyAchievement>
+            {
+                loadAchievement(KEY_ACH1_TYPE, KEY_ACH1_DATA),
+                loadAchievement(KEY_ACH2_TYPE, KEY_ACH2_DATA),
+                loadAchievement(KEY_ACH3_TYPE, KEY_ACH3_DATA)
+            };
         }
 
         initialized = true;
@@ -84,6 +91,34 @@ public class DailyAchievementsManager {
             "dog",
             "spanky"
         };
+
+        // One challenge of each type
+        KillZombiesReward killZombiesReward = createNewZombieReward();
+        TimesPlayedReward timesPlayedReward = createEmptyAchievement(DailyAchievementType.TIMES_PLAYED) as TimesPlayedReward;
+        timesPlayedReward.NumMissionsToPlay = 3;
+        ObjectUsedReward objectUsedReward = createEmptyAchievement(DailyAchievementType.USE_OBJECT) as ObjectUsedReward;
+        objectUsedReward.ObjectName = objectUsed[UnityEngine.Random.Range(0, objectUsed.Count)];
+        objectUsedReward.NumTimesToUse = 1;
+        currentAchs.Add(killZombiesReward);
+        currentAchs.Add(timesPlayedReward);
+        currentAchs.Add(objectUsedReward);
+
+        saveAchievement(KEY_ACH1_TYPE, KEY_ACH1_DATA, DailyAchievementType.KILL_ZOMBIES, zombiesAchSerializer.Save(killZombiesReward));
+        saveAchievement(KEY_ACH2_TYPE, KEY_ACH2_DATA, DailyAchievementType.TIMES_PLAYED, timesAchSerializer.Save(timesPlayedReward));
+        saveAchievement(KEY_ACH3_TYPE, KEY_ACH3_DATA, DailyAchievementType.USE_OBJECT, objectAchSerializer.Save(objectUsedReward));
+        SaveLoadData.saveLong(KEY_GENERATED_ACH_DATE, DateTime.Now.Ticks, true);
+    }
+
+    // The type is saved beside the data, so that a later launch picks the serializer.
+    private static void saveAchievement(string typeKey, string dataKey, DailyAchievementType type, string data)
+    {
+        SaveLoadData.saveInt(typeKey, (int)type, false);
+        SaveLoadData.saveString(dataKey, data, false);
+    }
+
+    private static DailyAchievement loadAchievement(string typeKey, string dataKey)
+    {
+        return deserializeReward((DailyAchievementType)SaveLoadData.loadInt(typeKey, 0), SaveLoadData.loadString(dataKey, ""));
     }
     
     /// <summary>
@@ -111,6 +146,8 @@ public class DailyAchievementsManager {
         // Saving right after the increment lets a later launch reload the counter and continue
         // past this id.
         achievement.UUID = nextId++;
+        achievement.RewardName = "gold";
+        achievement.Prize = 10;
         SaveLoadData.saveInt(KEY_NEXT_ID, nextId, false);
         
         return achievement;
@@ -122,6 +159,7 @@ public class DailyAchievementsManager {
 
         // Unity's integer Range excludes the maximum, so this picks 2 to 9.
         int zombiesToKill = UnityEngine.Random.Range(2, 10);
+        killZombiesReward.NumZombiesToKill = zombiesToKill;
         
         return killZombiesReward;
     }

@@ -1,10 +1,19 @@
 using UnityEngine;
+using System;
 
 /// <summary>
-/// Base of the menu's news panels.
+/// Base of the menu's news panels: Start runs the panel's OnStart, and whoever listens hears of
+/// its state changes.
 /// </summary>
 public class NewsPanelUI : MonoBehaviour
 {
+	public event Action<NewsPanelUI> OnStateChange;
+
+	void Start()
+	{
+		OnStart();
+	}
+
 	protected virtual void OnStart()
 	{
 	}
@@ -23,5 +32,9 @@ public class NewsPanelUI : MonoBehaviour
 
 	protected void notifyStateChange()
 	{
+		if (OnStateChange != null)
+		{
+			OnStateChange(this);
+		}
 	}
 }

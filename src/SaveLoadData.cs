@@ -43,9 +43,28 @@ public static class SaveLoadData
 		return PlayerPrefs.HasKey(key);
 	}
 
+	public static string loadString(string key, string defaultValue)
+	{
+		return PlayerPrefs.GetString(key, defaultValue);
+	}
+
+	public static void saveString(string key, string value, bool now)
+	{
+		PlayerPrefs.SetString(key, value);
+		if (now)
+		{
+			PlayerPrefs.Save();
+		}
+	}
+
 	// PlayerPrefs holds no long, so it is kept as a string.
 	public static long LoadLong(string key, long defaultValue)
 	{
 		return long.Parse(PlayerPrefs.GetString(key, defaultValue.ToString()));
+	}
+
+	public static void saveLong(string key, long value, bool now)
+	{
+		saveString(key, value.ToString(), now);
 	}
 }
