@@ -7,7 +7,6 @@ namespace UnityEngine
 		public float volume = 1f;
 		public bool loop;
 		public bool isPlaying;
-		public AudioClip lastOneShot;
 
 		public void Play()
 		{
@@ -26,7 +25,6 @@ namespace UnityEngine
 
 		public void PlayOneShot(AudioClip clip, float volumeScale)
 		{
-			lastOneShot = clip;
 		}
 	}
 }

@@ -3,12 +3,7 @@ namespace UnityEngine
 {
 	public static class Random
 	{
-		static System.Random generator = new System.Random();
-
-		public static int seed
-		{
-			set { generator = new System.Random(value); }
-		}
+		static readonly System.Random generator = new System.Random();
 
 		public static float Range(float min, float max)
 		{

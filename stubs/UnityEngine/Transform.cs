@@ -38,7 +38,6 @@ namespace UnityEngine
 
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
 		public Vector3 lossyScale
@@ -71,8 +70,6 @@ namespace UnityEngine
 		}
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
 
 		public Vector3 TransformPoint(Vector3 point)
 		{
@@ -97,11 +94,6 @@ namespace UnityEngine
 					return null;
 			}
 			return found;
-		}
-
-		public Transform Find(string name)
-		{
-			return FindChild(name);
 		}
 
 		public void LookAt(Vector3 worldPosition)
