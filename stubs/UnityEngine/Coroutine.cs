@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Coroutine: a running coroutine, which another can wait for.
+// Stand-in for UnityEngine.Coroutine: a running coroutine.
 using System.Collections;
 
 namespace UnityEngine
@@ -10,6 +10,5 @@ namespace UnityEngine
 		internal bool done;
 		internal float due;
 		internal int frame;
-		internal Coroutine waitFor;
 	}
 }

@@ -47,7 +47,7 @@ namespace UnityEngine
 					Message(b, "Update", null);
 			RunInvokes();
 			foreach (Coroutine co in coroutines.ToArray())
-				if (!co.done && (co.waitFor == null ? co.frame < frameCount && Time.time >= co.due : co.waitFor.done))
+				if (!co.done && co.frame < frameCount && Time.time >= co.due)
 					Step(co);
 			coroutines.RemoveAll(co => co.done);
 			foreach (MonoBehaviour b in Behaviours())
@@ -243,7 +243,6 @@ namespace UnityEngine
 
 		static void Step(Coroutine co)
 		{
-			co.waitFor = null;
 			try
 			{
 				if (!co.owner || co.routine == null || !co.routine.MoveNext())
@@ -261,10 +260,6 @@ namespace UnityEngine
 			object y = co.routine.Current;
 			co.frame = frameCount;
 			co.due = y is WaitForSeconds ? Time.time + ((WaitForSeconds)y).seconds : 0f;
-			if (y is IEnumerator)
-				co.waitFor = StartCoroutine(co.owner, (IEnumerator)y);
-			else if (y is Coroutine)
-				co.waitFor = (Coroutine)y;
 		}
 
 		internal static void DestroyLater(Object obj, float t)

@@ -39,7 +39,7 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original)
 		{
-			GameObject source = original as GameObject ?? ((Component)original).gameObject;
+			GameObject source = (GameObject)original;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
 			GameObject copy = CopyTree(source, null, map);
 			foreach (KeyValuePair<Object, Object> pair in map)
@@ -49,15 +49,14 @@ namespace UnityEngine
 			copy.transform.position = source.transform.position;
 			copy.transform.rotation = source.transform.rotation;
 			Host.Live(copy, true);
-			return map[original];
+			return copy;
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			Object copy = Instantiate(original);
-			Transform t = copy is GameObject ? ((GameObject)copy).transform : ((Component)copy).transform;
-			t.position = position;
-			t.rotation = rotation;
+			GameObject copy = (GameObject)Instantiate(original);
+			copy.transform.position = position;
+			copy.transform.rotation = rotation;
 			return copy;
 		}
 
