@@ -4,18 +4,18 @@ using static SceneParts;
 
 /// <summary>
 /// The mission scene as its scene file holds it, with the mission chosen as the menu leaves it: map 2, type 1,
-/// mission 1 (no tutorial), two objective zombies (one walks to the human), a help box, spawn 0, the rifle
-/// and the pistol. The car and the helicopter take part only in a car or helicopter mission.
+/// mission 1 (no tutorial) unless another is given, two objective zombies (one walks to the human), a help box,
+/// spawn 0, and the saved weapons (the rifle and the pistol by default). The car and the helicopter take part only in a car or helicopter mission.
 /// </summary>
 public static class MissionScene
 {
-	public static AutoFireCS Build()
+	public static AutoFireCS Build(int map = 2, int type = 1, int number = 1)
 	{
 		Host.Clear();
-		LoadMission.mission_map = 2;
-		LoadMission.mission_type = 1;
-		LoadMission.number_mission = 1;
-		LoadMission.last_type_mission_selected = 1;
+		LoadMission.mission_map = map;
+		LoadMission.mission_type = type;
+		LoadMission.number_mission = number;
+		LoadMission.last_type_mission_selected = type;
 		LoadMission.mission_zombies_objetive = 2;
 		LoadMission.human_died_permitted = 2;
 		LoadMission.SpawnPlayerID = 0;
@@ -27,9 +27,9 @@ public static class MissionScene
 		LoadMission.weather = "sunny";
 		LoadMission.mission_recomended_power = 20f;
 		LoadMission.mission_recomended_capacity = 5;
-		Metricas.played_region = 2;
-		Metricas.played_type_mission = 1;
-		Metricas.played_mission_number = 1;
+		Metricas.played_region = map;
+		Metricas.played_type_mission = type;
+		Metricas.played_mission_number = number;
 		DeadHunter.status_game = 0;
 		DeadHunter.zombies_objetivo = 0;
 		DeadHunter.humanos_alcanzados = 0;
@@ -39,8 +39,8 @@ public static class MissionScene
 		DeadHunter.is_ui_window_opened = false;
 		DeadHunter.MODE_CUTSCENE = false;
 		WeaponsManager.Load_armas();
-		WeaponsManager.id_arma_primaria = 0;
-		WeaponsManager.id_arma_secundaria = 1;
+		WeaponsManager.id_arma_primaria = SaveLoadData.loadInt("id_arma_primaria", 0);
+		WeaponsManager.id_arma_secundaria = SaveLoadData.loadInt("id_arma_secundaria", 1);
 		WeaponsManager.id_arma_selected = 0;
 
 		Weapon(0, "idle", "shoot", "recarga_out", "recarga_in");

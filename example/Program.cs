@@ -12,13 +12,15 @@ public static class Program
 	public static int Main(string[] args)
 	{
 		string scene = args.Length > 0 ? args[0] : "mission";
-		if (scene == "mission")
+		if (scene == "mission" && args.Length > 3)
+			MissionScene.Build((int)Number(args[1]), (int)Number(args[2]), (int)Number(args[3]));
+		else if (scene == "mission")
 			MissionScene.Build();
 		else if (scene == "menu")
 			MenuScene.Build();
 		else
 		{
-			Console.Error.WriteLine("usage: example mission|menu");
+			Console.Error.WriteLine("usage: example mission [map type number] | menu");
 			return 2;
 		}
 		Host.Frame(Step);

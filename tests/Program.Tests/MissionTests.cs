@@ -175,8 +175,7 @@ public class MissionTests
 	[Fact]
 	public void ATutorialMissionShowsItsStepUntilContinued()
 	{
-		AutoFireCS player = MissionScene.Build();
-		LoadMission.mission_map = 1;
+		AutoFireCS player = MissionScene.Build(1, 1, 1);
 		Assert.Contains("tutorial: TUTORIAL 1", Play.Output(() => Play.Run("wait 0.02", "send Player startgame")));
 		Assert.False(player.button_fire_sprite.collider.enabled);
 		Play.Run("send MODE_TUTORIAL continuar");

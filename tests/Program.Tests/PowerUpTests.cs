@@ -92,8 +92,8 @@ public class PowerUpTests
 	{
 		PlayerPrefs.DeleteAll();
 		PlayerPrefs.SetInt("missiles", 2);
+		PlayerPrefs.SetInt("id_arma_primaria", 4);
 		MissionScene.Build();
-		WeaponsManager.id_arma_primaria = 4;
 		Play.Run("wait 0.02", "send Player startgame", "wait 3.5", "send Player start_dispara", "wait 0.5");
 		GameObject misil = GameObject.Find("MisilwithCam(Clone)");
 		Assert.True(misil.GetComponentInChildren<Camera>().enabled);
