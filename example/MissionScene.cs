@@ -4,12 +4,12 @@ using static SceneParts;
 
 /// <summary>
 /// The mission scene as its scene file holds it, with the mission chosen as the menu leaves it: map 2, type 1,
-/// mission 1 (no tutorial) unless another is given, two objective zombies (one walks to the human), a help box,
-/// spawn 0, and the saved weapons (the rifle and the pistol by default). The car and the helicopter take part only in a car or helicopter mission.
+/// mission 1 (no tutorial) from spawn 0 unless others are given, two objective zombies (one walks to the human), a
+/// help box, and the saved weapons (the rifle and the pistol by default). The car and the helicopter take part only in a car or helicopter mission.
 /// </summary>
 public static class MissionScene
 {
-	public static AutoFireCS Build(int map = 2, int type = 1, int number = 1)
+	public static AutoFireCS Build(int map = 2, int type = 1, int number = 1, int spawn = 0)
 	{
 		Host.Clear();
 		LoadMission.mission_map = map;
@@ -18,7 +18,7 @@ public static class MissionScene
 		LoadMission.last_type_mission_selected = type;
 		LoadMission.mission_zombies_objetive = 2;
 		LoadMission.human_died_permitted = 2;
-		LoadMission.SpawnPlayerID = 0;
+		LoadMission.SpawnPlayerID = spawn;
 		LoadMission.initialposXoffset = 0f;
 		LoadMission.initialrotation = Vector3.zero;
 		LoadMission.helicopter = 0;
@@ -187,6 +187,7 @@ public static class MissionScene
 		a.bulletSecundariawithCamprefab = BulletCam<BulletSecundariawithCam>("Prefabs/bulletSecundariawithCam", false);
 		a.MisilwithCamprefab = BulletCam<BulletwithCam>("Prefabs/MisilwithCam", true);
 		a.fx_headshot_template = Prefab("Prefabs/fx_headshot", Add<fxAnimation>("fx_headshot", null).gameObject);
+		a.fx_headshot_template.SetActive(false);
 		a.panel_pause_template = Prefab("Prefabs/panel_pause", Add<ControlPause>("panel_pause", null).gameObject);
 		a.explosionFX = Prefab("Prefabs/explosion", Make("explosion", null, Vector3.zero));
 		a.bloodsplatter = Prefab("Prefabs/blood", Make("blood", null, Vector3.zero));
@@ -261,6 +262,7 @@ public static class MissionScene
 		a.CamMordido_triangle = Make("CamMordido_triangle", hud, Vector3.zero);
 		a.CamMordido_triangle.SetActive(false);
 		a.criticalhitUI = Hud<CriticalHitUI>("criticalhitUI", hud);
+		a.criticalhitUI.gameObject.SetActive(false);
 		a.crosshuman = Make("crosshuman", hud, Vector3.zero);
 		return a;
 	}

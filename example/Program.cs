@@ -13,14 +13,14 @@ public static class Program
 	{
 		string scene = args.Length > 0 ? args[0] : "mission";
 		if (scene == "mission" && args.Length > 3)
-			MissionScene.Build((int)Number(args[1]), (int)Number(args[2]), (int)Number(args[3]));
+			MissionScene.Build((int)Number(args[1]), (int)Number(args[2]), (int)Number(args[3]), args.Length > 4 ? (int)Number(args[4]) : 0);
 		else if (scene == "mission")
 			MissionScene.Build();
 		else if (scene == "menu")
 			MenuScene.Build();
 		else
 		{
-			Console.Error.WriteLine("usage: example mission [map type number] | menu");
+			Console.Error.WriteLine("usage: example mission [map type number [spawn]] | menu");
 			return 2;
 		}
 		Host.Frame(Step);
@@ -53,8 +53,15 @@ public static class Program
 			Finger(TouchPhase.Moved, new Vector2(Number(words[1]), Number(words[2])));
 			break;
 		case "scroll":
-			UnityEngine.Object.FindObjectOfType<tk2dUIScrollbar>().Value = Number(words[1]);
+			tk2dUIScrollbar slider = UnityEngine.Object.FindObjectOfType<tk2dUIScrollbar>();
+			if (!slider)
+			{
+				Console.WriteLine("no zoom slider");
+				return true;
+			}
+			slider.Value = Number(words[1]);
 			Finger(TouchPhase.Stationary, Vector2.zero);
+			Host.Frame(Step);
 			break;
 		case "wait":
 			for (float t = Number(words[1]); t > 1e-4f; t -= Step)

@@ -23,16 +23,19 @@ public class boxhelp : MonoBehaviour
 		}
 	}
 
-	// Play resumes; the reload refused while the box was opening runs now.
+	// Play resumes, unless the mission ended meanwhile; the reload refused while the box was opening runs now.
 	void abrir()
 	{
 		SaveLoadData.saveIntIncremental(bonus, amount);
 		AutoFireCS autofire = Object.FindObjectOfType<AutoFireCS>();
 		autofire.update_powers_from_secretbox();
-		DeadHunter.status_game = oldstatus;
-		if (lastbullet)
+		if (DeadHunter.status_game == 99)
 		{
-			autofire.action_recarga();
+			DeadHunter.status_game = oldstatus;
+			if (lastbullet)
+			{
+				autofire.action_recarga();
+			}
 		}
 		gameObject.SetActive(false);
 	}

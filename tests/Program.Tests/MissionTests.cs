@@ -31,8 +31,7 @@ public class MissionTests
 		Start();
 		Assert.Equal(2, DeadHunter.status_game);
 		Assert.True(Person("zombie1").isActive);
-		MissionScene.Build();
-		LoadMission.SpawnPlayerID = 1;
+		MissionScene.Build(2, 1, 1, 1);
 		Play.Run("wait 0.02", "send Player startgame", "wait 0.5");
 		Assert.Equal(0, DeadHunter.status_game);
 		Assert.True(GameObject.Find("PathSpawnsCameras/CameraCuerda").GetComponent<Camera>().enabled);
