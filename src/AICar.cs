@@ -10,8 +10,6 @@ public class AICar : MonoBehaviour
 	// Zombies that climbed aboard
 	public List<PersonControl2> zombies_subidos = new List<PersonControl2>();
 	public float speed = 10f;
-	// With the spanky bar the car drives at this part of its speed.
-	public float slowmotion_factor = 0.25f;
 	bool driving;
 	float factor = 1f;
 
@@ -45,7 +43,7 @@ public class AICar : MonoBehaviour
 
 	public void slowmotion_ON()
 	{
-		factor = slowmotion_factor;
+		factor = DeadHunter.spanky_slowmotion;
 	}
 
 	public void slowmotion_OFF()

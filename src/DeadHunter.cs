@@ -64,6 +64,8 @@ public static class DeadHunter
 	public static float tiempo_para_consumibles = 30f;
 	public static float tiempo_para_radar = 15f;
 	public static float action_dog_time_buttonactive = 15f;
+	// With the spanky bar, zombies and vehicles move at this part of their speed.
+	public static float spanky_slowmotion = 0.25f;
 	public static int dogs_for_login_facebook = 3;
 	public static int hollowbullets_usados;
 	public static int spankys_usados;

@@ -10,8 +10,6 @@ public class HelicopterController : MonoBehaviour
 	public float speed = 5f;
 	// Degrees a second
 	public float turn = 10f;
-	// With the spanky bar it flies at this part of its speed.
-	public float slowmotion_factor = 0.25f;
 	bool flying;
 	float factor = 1f;
 
@@ -46,7 +44,7 @@ public class HelicopterController : MonoBehaviour
 
 	public void slowmotion_ON()
 	{
-		factor = slowmotion_factor;
+		factor = DeadHunter.spanky_slowmotion;
 	}
 
 	public void slowmotion_OFF()

@@ -13,8 +13,6 @@ public class createmutantes : MonoBehaviour
 	public Material normal_material;
 	public Material spanky_material;
 	public Material radar_material;
-	// With the spanky bar, zombies walk at this part of their speed.
-	public float spanky_speed = 0.25f;
 	// A walking zombie this close to its target shows its warning.
 	public float warning_distance = 8f;
 	bool warnings = true;
@@ -68,7 +66,7 @@ public class createmutantes : MonoBehaviour
 	{
 		foreach (PersonControl2 person in persons)
 		{
-			person.actualspeed = slow ? person.actualspeed * spanky_speed : person.actualspeed / spanky_speed;
+			person.actualspeed = slow ? person.actualspeed * DeadHunter.spanky_slowmotion : person.actualspeed / DeadHunter.spanky_slowmotion;
 		}
 	}
 
@@ -120,14 +118,15 @@ public class createmutantes : MonoBehaviour
 
 	public PersonControl2 zombieMasPeligrosoParaPerro()
 	{
-		// The live zombie closest to its target.
+		// The walking zombie closest to its target; one with no target only when none has one.
 		PersonControl2 closest = null;
 		float best = float.MaxValue;
 		foreach (PersonControl2 person in persons)
 		{
-			if (!person.isdead && !person.ishuman && person.targetOfthePerson && Vector3.Distance(person.tr.position, person.targetOfthePerson.position) < best)
+			float distance = person.targetOfthePerson ? Vector3.Distance(person.tr.position, person.targetOfthePerson.position) : float.MaxValue;
+			if (person.isActive && !person.isdead && !person.ishuman && (!closest || distance < best))
 			{
-				best = Vector3.Distance(person.tr.position, person.targetOfthePerson.position);
+				best = distance;
 				closest = person;
 			}
 		}

@@ -63,14 +63,16 @@ public class PowerUpTests
 	}
 
 	[Fact]
-	public void TheDogHoldsTheMostDangerousZombie()
+	public void TheDogHoldsTheMostDangerousZombieThenOneWithNoTarget()
 	{
-		Start("dogs_received", 1);
+		Start("dogs_received", 2);
 		Play.Run("send Player activate_dog_helper", "send Player activate_powerup", "wait 20");
 		Assert.True(GameObject.Find("dog(Clone)"));
 		Assert.False(Zombie().isActive);
 		Assert.True(GameObject.Find("human1").GetComponent<PersonControl2>().ishuman);
 		Assert.Equal(2, DeadHunter.status_game);
+		Play.Run("send Player activate_dog_helper", "send Player activate_powerup", "wait 20");
+		Assert.False(GameObject.Find("zombie2").GetComponent<PersonControl2>().isActive);
 	}
 
 	[Fact]
