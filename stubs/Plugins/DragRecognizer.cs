@@ -17,7 +17,6 @@ public class DragRecognizer : GestureRecognizer
 		{
 			gesture.State = dragging ? GestureRecognitionState.InProgress : GestureRecognitionState.Started;
 			gesture.StartPosition = finger.StartPosition;
-			gesture.Position = finger.Position;
 			gesture.DeltaMove = finger.DeltaPosition;
 			dragging = true;
 			Raise();
@@ -26,7 +25,6 @@ public class DragRecognizer : GestureRecognizer
 		{
 			// DeltaMove keeps the last move, which the game reads as a flick.
 			gesture.State = GestureRecognitionState.Ended;
-			gesture.Position = finger.Position;
 			dragging = false;
 			Raise();
 		}

@@ -1,5 +1,4 @@
 // Stand-in for the FingerGestures input asset: follows one finger (the first touch, else the left mouse button) and sends its messages.
-using System.Collections.Generic;
 using UnityEngine;
 
 public class FingerGestures : MonoBehaviour
@@ -65,13 +64,11 @@ public class FingerGestures : MonoBehaviour
 		}
 	}
 
-	static readonly List<GestureRecognizer> recognizers = new List<GestureRecognizer>();
 	readonly Finger finger = new Finger();
 
+	// Each recognizer reads the input itself.
 	public static bool Register(GestureRecognizer recognizer)
 	{
-		if (!recognizers.Contains(recognizer))
-			recognizers.Add(recognizer);
 		return true;
 	}
 

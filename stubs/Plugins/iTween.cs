@@ -6,7 +6,7 @@ using UnityEngine;
 public class iTween : MonoBehaviour
 {
 	public enum EaseType { linear, easeInOutQuad, easeOutCubic, easeOutBack }
-	public enum LoopType { none, pingPong }
+	public enum LoopType { pingPong }
 
 	enum Kind { Move, Rotate, Look, Audio, Scale }
 
@@ -74,7 +74,7 @@ public class iTween : MonoBehaviour
 		tween.args = args;
 		tween.delay = tween.Number("delay", 0f);
 		tween.time = tween.Number("time", 1f);
-		tween.looping = args["looptype"] is LoopType && (LoopType)args["looptype"] == LoopType.pingPong;
+		tween.looping = args["looptype"] is LoopType;
 		tween.originalScale = target.transform.localScale;
 		return tween;
 	}

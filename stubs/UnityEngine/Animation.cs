@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Animation: named clips, and the one last played; moves nothing.
+// Stand-in for UnityEngine.Animation: named clips; moves nothing.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -7,7 +7,6 @@ namespace UnityEngine
 	{
 		public AnimationClip clip;
 		public List<AnimationState> states = new List<AnimationState>();
-		public string playing;
 
 		public AnimationState this[string name]
 		{
@@ -21,10 +20,7 @@ namespace UnityEngine
 
 		public bool Play(string animation)
 		{
-			if (this[animation] == null)
-				return false;
-			playing = animation;
-			return true;
+			return this[animation] != null;
 		}
 
 		public AnimationState PlayQueued(string animation)

@@ -1,6 +1,4 @@
 // Stand-in for UnityEngine.Component: a part of a GameObject, with the Unity 4 shortcuts to its siblings.
-using System;
-
 namespace UnityEngine
 {
 	public class Component : Object
@@ -20,10 +18,7 @@ namespace UnityEngine
 		public Animation animation { get { return GetComponent<Animation>(); } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T[] GetComponents<T>() where T : Component { return gameObject.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() where T : Component { return gameObject.GetComponentInChildren<T>(); }
-		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
 		public void SendMessage(string methodName, SendMessageOptions options) { gameObject.SendMessage(methodName, options); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { gameObject.SendMessage(methodName, value, options); }

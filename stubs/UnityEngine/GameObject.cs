@@ -106,11 +106,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public void SendMessage(string methodName)
-		{
-			Host.Send(this, methodName, null, true);
-		}
-
 		public void SendMessage(string methodName, object value)
 		{
 			Host.Send(this, methodName, value, true);

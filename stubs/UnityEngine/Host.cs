@@ -1,4 +1,4 @@
-// The host's entry into the engine stand-in: Frame plays one frame of the loaded objects; Clear unloads them.
+// Stand-in for Unity's player loop, the host's entry: Frame plays one frame of the loaded objects; Clear unloads them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -184,7 +184,8 @@ namespace UnityEngine
 		internal static bool Send(GameObject go, string name, object value, bool require)
 		{
 			bool received = false;
-			foreach (Component c in go.components.ToArray())
+			// Inactive objects get no messages.
+			foreach (Component c in go.activeInHierarchy ? go.components.ToArray() : new Component[0])
 			{
 				MonoBehaviour b = c as MonoBehaviour;
 				if (!b || Find(b.GetType(), name) == null)

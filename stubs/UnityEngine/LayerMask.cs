@@ -5,7 +5,6 @@ namespace UnityEngine
 	{
 		public int value;
 
-		public static implicit operator int(LayerMask mask) { return mask.value; }
 		public static implicit operator LayerMask(int value) { return new LayerMask { value = value }; }
 	}
 }

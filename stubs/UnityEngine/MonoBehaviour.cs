@@ -19,11 +19,6 @@ namespace UnityEngine
 			Host.AddInvoke(this, methodName, time, repeatRate);
 		}
 
-		public void CancelInvoke()
-		{
-			Host.CancelInvoke(this, null);
-		}
-
 		public void CancelInvoke(string methodName)
 		{
 			Host.CancelInvoke(this, methodName);

@@ -103,11 +103,6 @@ namespace UnityEngine
 				rotation = Quaternion.LookRotation(dir, Vector3.up);
 		}
 
-		public void LookAt(Transform target)
-		{
-			LookAt(target.position);
-		}
-
 		public void Rotate(Vector3 axis, float angle)
 		{
 			localRotation = localRotation * Quaternion.AngleAxis(angle, axis);

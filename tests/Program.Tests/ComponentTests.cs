@@ -64,7 +64,7 @@ public class ComponentTests
 		look.cam = Make("target", null, new Vector3(0f, 0f, -5f)).transform;
 		Play.Run("wait 0.02");
 		Play.Near(Vector3.right, camLook.transform.forward);
-		Play.Near(-Vector3.forward, look.transform.forward);
+		Play.Near(new Vector3(0f, 0f, -1f), look.transform.forward);
 	}
 
 	[Fact]
