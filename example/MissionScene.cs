@@ -4,8 +4,9 @@ using static SceneParts;
 
 /// <summary>
 /// The mission scene as its scene file holds it, with the mission chosen as the menu leaves it: map 2, type 1,
-/// mission 1 (no tutorial) from spawn 0 unless others are given, two objective zombies (one walks to the human), a
-/// help box, and the saved weapons (the rifle and the pistol by default). The car and the helicopter take part only in a car or helicopter mission.
+/// mission 1 (no tutorial) from spawn 0 unless others are given, two objective zombies (one walks to the human),
+/// a help box, and the saved weapons (the rifle and the pistol by default). The car and the helicopter take part
+/// only in a car or helicopter mission.
 /// </summary>
 public static class MissionScene
 {
