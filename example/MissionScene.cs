@@ -4,13 +4,13 @@ using static SceneParts;
 
 /// <summary>
 /// The mission scene as its scene file holds it, with the mission chosen as the menu leaves it: map 2, type 1,
-/// mission 1 (no tutorial) from spawn 0 unless others are given, two objective zombies (one walks to the human),
-/// a help box, and the saved weapons (the rifle and the pistol by default). The car and the helicopter take part
-/// only in a car or helicopter mission.
+/// mission 1 (no tutorial) from spawn 0 unless others are given, lost at two bitten humans (or as given), out of
+/// cutscene mode unless asked, two objective zombies (one walks to the human), a help box, and the saved weapons
+/// (the rifle and the pistol by default). The car and the helicopter take part only in a car or helicopter mission.
 /// </summary>
 public static class MissionScene
 {
-	public static AutoFireCS Build(int map = 2, int type = 1, int number = 1, int spawn = 0)
+	public static AutoFireCS Build(int map = 2, int type = 1, int number = 1, int spawn = 0, int humans = 2, bool cutscene = false)
 	{
 		Host.Clear();
 		LoadMission.mission_map = map;
@@ -18,7 +18,7 @@ public static class MissionScene
 		LoadMission.number_mission = number;
 		LoadMission.last_type_mission_selected = type;
 		LoadMission.mission_zombies_objetive = 2;
-		LoadMission.human_died_permitted = 2;
+		LoadMission.human_died_permitted = humans;
 		LoadMission.SpawnPlayerID = spawn;
 		LoadMission.initialposXoffset = 0f;
 		LoadMission.initialrotation = Vector3.zero;
@@ -38,7 +38,7 @@ public static class MissionScene
 		DeadHunter.es_arma_cedida = false;
 		DeadHunter.multiplier_bullet_hollow = 1f;
 		DeadHunter.is_ui_window_opened = false;
-		DeadHunter.MODE_CUTSCENE = false;
+		DeadHunter.MODE_CUTSCENE = cutscene;
 		WeaponsManager.Load_armas();
 		WeaponsManager.id_arma_primaria = SaveLoadData.loadInt("id_arma_primaria", 0);
 		WeaponsManager.id_arma_secundaria = SaveLoadData.loadInt("id_arma_secundaria", 1);

@@ -12,15 +12,17 @@ public static class Program
 	public static int Main(string[] args)
 	{
 		string scene = args.Length > 0 ? args[0] : "mission";
+		bool cutscene = Array.IndexOf(args, "cutscene") > 0;
+		args = Array.FindAll(args, a => a != "cutscene");
 		if (scene == "mission" && args.Length > 3)
-			MissionScene.Build((int)Number(args[1]), (int)Number(args[2]), (int)Number(args[3]), args.Length > 4 ? (int)Number(args[4]) : 0);
+			MissionScene.Build((int)Number(args[1]), (int)Number(args[2]), (int)Number(args[3]), args.Length > 4 ? (int)Number(args[4]) : 0, args.Length > 5 ? (int)Number(args[5]) : 2, cutscene);
 		else if (scene == "mission")
-			MissionScene.Build();
+			MissionScene.Build(cutscene: cutscene);
 		else if (scene == "menu")
 			MenuScene.Build();
 		else
 		{
-			Console.Error.WriteLine("usage: example mission [map type number [spawn]] | menu");
+			Console.Error.WriteLine("usage: example mission [map type number [spawn [humans]]] [cutscene] | menu");
 			return 2;
 		}
 		Host.Frame(Step);

@@ -146,8 +146,7 @@ public class MissionTests
 		Assert.True(DeadHunter.has_disparado_humano);
 		Assert.False(DeadHunter.iscompleted);
 		PlayerPrefs.DeleteAll();
-		AutoFireCS player = MissionScene.Build();
-		LoadMission.human_died_permitted = 1;
+		AutoFireCS player = MissionScene.Build(2, 1, 1, 0, 1);
 		Play.Run("wait 0.02", "send Player startgame");
 		Play.Run("wait 14");
 		Assert.True(GameObject.Find("zombie1/warning"));
@@ -185,8 +184,7 @@ public class MissionTests
 	[Fact]
 	public void CutsceneModeEndsInMusicAndCameras()
 	{
-		AutoFireCS player = MissionScene.Build();
-		DeadHunter.MODE_CUTSCENE = true;
+		AutoFireCS player = MissionScene.Build(cutscene: true);
 		Play.Run("wait 1");
 		Assert.False(player.camaraplayer.enabled || player.camaraUI.enabled || player.music.isPlaying);
 		Play.Run("wait 13.5");
