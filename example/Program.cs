@@ -11,18 +11,9 @@ public static class Program
 
 	public static int Main(string[] args)
 	{
-		string scene = args.Length > 0 ? args[0] : "mission";
-		bool cutscene = Array.IndexOf(args, "cutscene") > 0;
-		args = Array.FindAll(args, a => a != "cutscene");
-		if (scene == "mission" && args.Length > 3)
-			MissionScene.Build((int)Number(args[1]), (int)Number(args[2]), (int)Number(args[3]), args.Length > 4 ? (int)Number(args[4]) : 0, args.Length > 5 ? (int)Number(args[5]) : 2, cutscene);
-		else if (scene == "mission")
-			MissionScene.Build(cutscene: cutscene);
-		else if (scene == "menu")
-			MenuScene.Build();
-		else
+		if (!Load(args))
 		{
-			Console.Error.WriteLine("usage: example mission [map type number [spawn [humans]]] [cutscene] | menu");
+			Console.Error.WriteLine("usage: example mission [map type number [spawn [humans]]] [cutscene] [car|helicopter] | menu");
 			return 2;
 		}
 		Host.Frame(Step);
@@ -32,6 +23,29 @@ public static class Program
 		}
 		PlayerPrefs.Save();
 		return 0;
+	}
+
+	// Builds the scene the words choose, with the mission as the menu leaves it; false for an unknown scene.
+	public static bool Load(params string[] args)
+	{
+		string scene = args.Length > 0 ? args[0] : "mission";
+		bool cutscene = Array.IndexOf(args, "cutscene") > 0;
+		bool car = Array.IndexOf(args, "car") > 0;
+		bool helicopter = Array.IndexOf(args, "helicopter") > 0;
+		args = Array.FindAll(args, a => a != "cutscene" && a != "car" && a != "helicopter");
+		if (scene == "mission" && args.Length > 3)
+			MissionScene.Build((int)Number(args[1]), (int)Number(args[2]), (int)Number(args[3]), args.Length > 4 ? (int)Number(args[4]) : 0, args.Length > 5 ? (int)Number(args[5]) : 2, cutscene);
+		else if (scene == "mission")
+			MissionScene.Build(cutscene: cutscene);
+		else if (scene == "menu")
+			MenuScene.Build();
+		else
+			return false;
+		if (car)
+			LoadMission.CarPathId = 1;
+		if (helicopter)
+			LoadMission.helicopter = 1;
+		return true;
 	}
 
 	// send <object> <message> [number], touch <dx> <dy>, scroll <value>, wait <seconds>, quit.

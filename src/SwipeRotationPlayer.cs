@@ -19,9 +19,9 @@ public class SwipeRotationPlayer : MonoBehaviour
 	void Start ()
 	{
 	   // Pitch and yaw start from the player's current rotation, so the first drag doesn't snap
-	   // it.
+	   // it; a pitch above 180 is upwards (340 is -20).
 	   this.oRotation = this.player.eulerAngles;
-       this.pitch = this.oRotation.x;
+       this.pitch = this.oRotation.x > 180.0f ? this.oRotation.x - 360.0f : this.oRotation.x;
        this.yaw = this.oRotation.y;
 	}
 	

@@ -73,11 +73,13 @@ public class ComponentTests
 		Host.Clear();
 		SwipeRotationPlayer swipe = Add<SwipeRotationPlayer>("player", null);
 		swipe.player = swipe.transform;
+		swipe.transform.eulerAngles = new Vector3(-20f, 0f, 0f);
 		Play.Run("wait 0.02");
 		Input.Feed(new Vector3(100f, 100f, 0f), true, false);
 		Play.Run("wait 0.02");
-		Input.Feed(new Vector3(110f, 100f, 0f), false, false);
+		Input.Feed(new Vector3(110f, 101f, 0f), false, false);
 		Play.Run("wait 0.02");
+		Play.Near(339f, swipe.transform.eulerAngles.x);
 		Play.Near(20f, swipe.transform.eulerAngles.y);
 		Input.Feed(new Vector3(110f, 100f, 0f), false, true);
 		Play.Run("wait 0.02", "touch 0 -1000");

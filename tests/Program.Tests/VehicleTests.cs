@@ -84,8 +84,7 @@ public class VehicleTests
 	{
 		PlayerPrefs.DeleteAll();
 		PlayerPrefs.SetInt("spankys", 1);
-		MissionScene.Build();
-		LoadMission.CarPathId = 1;
+		Program.Load("mission", "car");
 		Transform car = GameObject.Find("car").transform;
 		Play.Run("wait 0.02", "send Player startgame", "wait 1");
 		Assert.InRange(car.position.z, 69f, 71f);
@@ -107,13 +106,13 @@ public class VehicleTests
 	[Fact]
 	public void InAHelicopterThePlayerFollowsItAndTurnsWithIt()
 	{
-		AutoFireCS player = MissionScene.Build();
-		LoadMission.helicopter = 1;
+		Program.Load("mission", "helicopter");
 		Play.Run("wait 0.02", "send Player startgame", "wait 4");
 		Transform helicopter = GameObject.Find("helicopter_obj").transform;
 		Assert.Equal(1, WeaponsManager.id_arma_selected);
 		Assert.InRange(helicopter.eulerAngles.y, 10f, 30f);
-		Play.Near(helicopter.position, player.transform.position);
-		Play.Near(helicopter.eulerAngles.y, player.transform.eulerAngles.y);
+		Transform player = GameObject.Find("Player").transform;
+		Play.Near(helicopter.position, player.position);
+		Play.Near(helicopter.eulerAngles.y, player.eulerAngles.y);
 	}
 }
