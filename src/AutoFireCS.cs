@@ -995,6 +995,7 @@ public class AutoFireCS : MonoBehaviour
 					}
 					UnityEngine.Time.timeScale = DeadHunter.TimeScaleGame;
 					this.is_reloading = false;
+					this.zoom_after_recarga = false;
 					this.activaButtonFire();
 					this.activaButtonZoom();
 					return;
@@ -1651,7 +1652,7 @@ public class AutoFireCS : MonoBehaviour
 						{
 							this.is_golpe_critico = false;
 							DeadHunter.CriticalHit = false;
-							zombie.activaBody(10000f, 1f, new Vector3(UnityEngine.Random.Range(-0.5f, 0.5f), UnityEngine.Random.Range(1f, 1.5f), 0f) + this.mytransform.forward * 1f, hitInfo.transform, hitInfo.point, zombiePart.zone_body);
+							zombie.activaBody(10000f, 1f, new Vector3(UnityEngine.Random.Range(-0.5f, 0.5f), UnityEngine.Random.Range(1f, 1.5f), 0f) + this.mytransform.forward * 1f, hitInfo.transform, hitInfo.point, zombiePart ? zombiePart.zone_body : 0);
 							HackOnStart myhack = hitInfo.transform.root.GetComponent<HackOnStart>();
 							if (myhack)
 							{
@@ -1661,7 +1662,7 @@ public class AutoFireCS : MonoBehaviour
 						}
 						else
 						{
-							zombie.activaBody(WeaponsManager.selected_actual_power, DeadHunter.multiplier_bullet_hollow * damagemultiplier, potencia * WeaponsManager.forceShoot[WeaponsManager.id_arma_selected] * this.mytransform.forward, hitInfo.transform, hitInfo.point, zombiePart.zone_body);
+							zombie.activaBody(WeaponsManager.selected_actual_power, DeadHunter.multiplier_bullet_hollow * damagemultiplier, potencia * WeaponsManager.forceShoot[WeaponsManager.id_arma_selected] * this.mytransform.forward, hitInfo.transform, hitInfo.point, zombiePart ? zombiePart.zone_body : 0);
 						}
 					}
 					// Shooting a human fails the mission, even a human already marked dead, unless
@@ -3032,7 +3033,10 @@ public class AutoFireCS : MonoBehaviour
 		this.btn_zoom.SetActive(true);
 		this.btn_recargarmanual.SetActive(true);
 		this.btn_panelbalas.SetActive(true);
-		this.btn_cambiarweapon.SetActive(true);
+		if (this.allow_swap_weapon)
+		{
+			this.btn_cambiarweapon.SetActive(true);
+		}
 		if (this.old_handanimation != string.Empty)
 		{
 			this.hand_animator.Play(this.old_handanimation);

@@ -67,6 +67,7 @@ public class BulletwithCam : MonoBehaviour {
 		{
 			GameObject obj = (GameObject) Instantiate(misilTrigger_prefab, targetpoint, Quaternion.identity);
 		}
+		destroyobject();
 		Destroy(this.gameObject);
 	}
 	void Start () {

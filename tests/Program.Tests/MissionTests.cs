@@ -140,6 +140,7 @@ public class MissionTests
 	public void ShootingTheHumanOrTooManyBitesLoses()
 	{
 		Start();
+		Object.Destroy(GameObject.Find("human1/head").GetComponent<ZombieBodyParameter>());
 		Play.Run("touch -737.4 0");
 		Shoot();
 		Assert.Equal(4, DeadHunter.status_game);

@@ -60,6 +60,12 @@ public class PowerUpTests
 		Play.Run("send Player activate_radar", "wait 0.5");
 		Assert.False(Zombie().frozen);
 		Assert.False(player.weapon_object_radar.activeSelf);
+		Assert.True(player.btn_cambiarweapon.activeSelf);
+		PlayerPrefs.SetInt("radarcells", 1);
+		player = MissionScene.Build();
+		LoadMission.armamento_especifico = true;
+		Play.Run("wait 0.02", "send Player startgame", "wait 1", "send Player activate_radar", "send Player activate_powerup", "wait 0.2", "send Player activate_radar", "wait 0.5");
+		Assert.False(player.btn_cambiarweapon.activeSelf);
 	}
 
 	[Fact]
@@ -100,6 +106,8 @@ public class PowerUpTests
 		GameObject misil = GameObject.Find("MisilwithCam(Clone)");
 		Assert.True(misil.GetComponentInChildren<Camera>().enabled);
 		Assert.InRange(misil.transform.position.z, 5f, 30f);
+		Play.Run("wait 1");
+		Assert.Equal(1f, Time.timeScale);
 		Play.Run("wait 9");
 		Assert.Equal(1, PlayerPrefs.GetInt("missiles", 0));
 		Assert.True(GameObject.Find("MisilwithCam(Clone)"));
