@@ -30,7 +30,7 @@ public class AutoFireCS : MonoBehaviour
 		this.camaraplayer = base.transform.GetComponent<Camera>();
 		DeadHunter.multiplier_cam_size_aditional = Mathf.Max(DeadHunter.min_multiplier_cam_size_aditional, DeadHunter.multiplier_cam_size_aditional);
 		this.camaraplayer.fieldOfView = this.correctorZoomSpawnPlayer * DeadHunter.default_cam_size * DeadHunter.multiplier_cam_size_aditional;
-		this.move_sensibilidad = (float)SaveLoadData.loadFloat("move_sensibilidad", DeadHunter.move_sensibilidad_default);
+		this.move_sensibilidad = SaveLoadData.loadFloat("move_sensibilidad", DeadHunter.move_sensibilidad_default);
 		this.camaraUI = this.cameragui.GetComponent<Camera>();
 		this.camara_action_obj.SetActive(false);
 		this.camaraUI_actioncam.enabled = false;
@@ -141,8 +141,8 @@ public class AutoFireCS : MonoBehaviour
 		}
 		// These scale pixel deltas to 1024×768. On a 2048-wide screen a 200-pixel swipe counts as
 		// 100.
-		this.multiplicadorScreen_X = 1024f / (float)Screen.width;
-		this.multiplicadorScreen_Y = 768f / (float)Screen.height;
+		this.multiplicadorScreen_X = 1024f / Screen.width;
+		this.multiplicadorScreen_Y = 768f / Screen.height;
 		// In cutscene mode the cameras and music stop. end_cutscene_01 restarts the music after 14
 		// s, and end_cutscene_02 turns the cameras back on.
 		if (DeadHunter.MODE_CUTSCENE)
@@ -271,7 +271,7 @@ public class AutoFireCS : MonoBehaviour
 		UnityEngine.Debug.Log("LoadMission.CarPathId:" + LoadMission.CarPathId);
 		if (LoadMission.CarPathId >= 1)
 		{
-			this.car_controller = (UnityEngine.Object.FindObjectOfType(typeof(AICar)) as AICar);
+			this.car_controller = UnityEngine.Object.FindObjectOfType<AICar>();
 			if (this.car_controller)
 			{
 				UnityEngine.Debug.Log("encontrado car controller");
@@ -324,7 +324,7 @@ public class AutoFireCS : MonoBehaviour
 		GameObject pathCamera = GameObject.Find("PathSpawnsCameras/PathCamera" + this.spawnID);
 		if (LoadMission.helicopter >= 1)
 		{
-			this.helicopter_controller = (UnityEngine.Object.FindObjectOfType(typeof(HelicopterController)) as HelicopterController);
+			this.helicopter_controller = UnityEngine.Object.FindObjectOfType<HelicopterController>();
 			pathCamera = GameObject.Find("PathSpawnsCameras/PathCameraHelicopter");
 			if (this.helicopter_controller)
 			{
@@ -513,12 +513,12 @@ public class AutoFireCS : MonoBehaviour
 			{
 				// Each frame steps 0.1 × ±4 = 0.4 units, clamped to the spawn's range. invertX
 				// flips the direction, and the Z axis uses the opposite sign.
-				float newX = Mathf.Min(this.spawnplayervalues[this.spawnID].offsetX_max, Mathf.Max(this.spawnplayervalues[this.spawnID].offsetX_min, this.playerPOS.x + 0.1f * (float)this.player_move_leftright * this.spawnplayervalues[this.spawnID].invertX));
+				float newX = Mathf.Min(this.spawnplayervalues[this.spawnID].offsetX_max, Mathf.Max(this.spawnplayervalues[this.spawnID].offsetX_min, this.playerPOS.x + 0.1f * this.player_move_leftright * this.spawnplayervalues[this.spawnID].invertX));
 				this.playerPOS = new Vector3(newX, this.playerPOS.y, this.playerPOS.z);
 			}
 			else
 			{
-				float newZ = Mathf.Min(this.spawnplayervalues[this.spawnID].offsetZ_max, Mathf.Max(this.spawnplayervalues[this.spawnID].offsetZ_min, this.playerPOS.z - 0.1f * (float)this.player_move_leftright * this.spawnplayervalues[this.spawnID].invertX));
+				float newZ = Mathf.Min(this.spawnplayervalues[this.spawnID].offsetZ_max, Mathf.Max(this.spawnplayervalues[this.spawnID].offsetZ_min, this.playerPOS.z - 0.1f * this.player_move_leftright * this.spawnplayervalues[this.spawnID].invertX));
 				this.playerPOS = new Vector3(this.playerPOS.x, this.playerPOS.y, newZ);
 			}
 		}
@@ -544,7 +544,7 @@ public class AutoFireCS : MonoBehaviour
 			return;
 		}
 		// t counts frames, not seconds, so the sway phase advances faster at higher frame rates.
-		float pulse = (float)this.t * WeaponsManager.pulso[WeaponsManager.id_arma_selected];
+		float pulse = this.t * WeaponsManager.pulso[WeaponsManager.id_arma_selected];
 		Vector3 amplitude = WeaponsManager.stability_amplitude[WeaponsManager.id_arma_selected];
 		// The sign of random_stability, re-rolled every 2 s, chooses sine or cosine for each axis,
 		// which changes the sway pattern.
@@ -722,7 +722,7 @@ public class AutoFireCS : MonoBehaviour
 				// Zoom first jumps to zoom_min. With a scope, scroll_zoom then replaces it from
 				// the slider, because the bar was just shown. Without a scope the bar is hidden
 				// and zoom_min stays.
-				this.camaraplayer.fieldOfView = this.correctorZoomSpawnPlayer * (float)WeaponsManager.zoom_min[WeaponsManager.id_arma_selected] * DeadHunter.multiplier_cam_size_aditional_forzoom;
+				this.camaraplayer.fieldOfView = this.correctorZoomSpawnPlayer * WeaponsManager.zoom_min[WeaponsManager.id_arma_selected] * DeadHunter.multiplier_cam_size_aditional_forzoom;
 				this.scroll_zoom();
 				this.is_scroll_zooming = false;
 				if (WeaponsManager.automatic[WeaponsManager.id_arma_selected] != 1)
@@ -1007,7 +1007,7 @@ public class AutoFireCS : MonoBehaviour
 			{
 				// Single-round reloads take 0.25 s plus one step per missing round. Capacity 5, 2
 				// left and 0.5 s per round give 1.75 s.
-				reloadTime = 0.25f + (float)(WeaponsManager.selected_actual_capacity - this.bullets_remain) * WeaponsManager.time_next_recarga[WeaponsManager.id_arma_selected];
+				reloadTime = 0.25f + (WeaponsManager.selected_actual_capacity - this.bullets_remain) * WeaponsManager.time_next_recarga[WeaponsManager.id_arma_selected];
 			}
 			// Moving time_last_fire forward blocks firing for the reload plus 0.3 s, and 0.4 s
 			// more when zoom must come back afterwards.
@@ -1680,7 +1680,7 @@ public class AutoFireCS : MonoBehaviour
 					// The arrow is parented through an empty child of the hit object so it follows
 					// that object afterwards.
 					GameObject newflecha = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/DH_flecha"), newhitpoint + hitInfo.normal * 0.01f, rot) as GameObject;
-					newflecha.transform.LookAt(this.mytransform.position + new Vector3((float)UnityEngine.Random.Range(-10, 10), (float)UnityEngine.Random.Range(10, 20), (float)UnityEngine.Random.Range(-10, 10)));
+					newflecha.transform.LookAt(this.mytransform.position + new Vector3(UnityEngine.Random.Range(-10, 10), UnityEngine.Random.Range(10, 20), UnityEngine.Random.Range(-10, 10)));
 					GameObject emptyobj = new GameObject();
 					emptyobj.transform.parent = hitInfo.transform;
 					newflecha.transform.parent = emptyobj.transform;
@@ -1974,7 +1974,7 @@ public class AutoFireCS : MonoBehaviour
 			this.OnEndGame();
 		}
 		DeadHunter.status_game = 4;
-		sounds_emergency emergencySounds = UnityEngine.Object.FindObjectOfType(typeof(sounds_emergency)) as sounds_emergency;
+		sounds_emergency emergencySounds = UnityEngine.Object.FindObjectOfType<sounds_emergency>();
 		if (emergencySounds)
 		{
 			emergencySounds.muting();
@@ -2117,14 +2117,11 @@ public class AutoFireCS : MonoBehaviour
 			UnityEngine.Object.Instantiate(this.concretesplatter[UnityEngine.Random.Range(0, this.concretesplatter.Length)], point, rot);
 			break;
 		case 8:
-		{
-			Quaternion bloodRotation = this.mytransform.rotation;
 			if (DeadHunter.show_bloodfx)
 			{
-				UnityEngine.Object.Instantiate(this.bloodsplatter, point, bloodRotation);
+				UnityEngine.Object.Instantiate(this.bloodsplatter, point, this.mytransform.rotation);
 			}
 			break;
-		}
 		case 11:
 			UnityEngine.Object.Instantiate(this.glassplatter[UnityEngine.Random.Range(0, this.glassplatter.Length)], point, rot);
 			obj.root.SendMessage("activa_alarma", SendMessageOptions.DontRequireReceiver);
@@ -2235,8 +2232,7 @@ public class AutoFireCS : MonoBehaviour
 			this.weapon_object_secundaria.transform.parent = this.weapon_models.transform;
 			this.spawnweapon_secundaria = this.weapon_object_secundaria.transform.FindChild("spawnweapon");
 		}
-		string radarPrefabPath = "Prefabs/radarcells_game";
-		this.weapon_object_radar = (UnityEngine.Object.Instantiate(Resources.Load(radarPrefabPath)) as GameObject);
+		this.weapon_object_radar = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/radarcells_game")) as GameObject;
 		this.weapon_object_radar.transform.parent = this.weapon_models.transform;
 		this.weapon_object_radar.SetActive(false);
 		this.myradarcontrol = this.weapon_object_radar.GetComponent<RadarControl>();
@@ -2371,7 +2367,7 @@ public class AutoFireCS : MonoBehaviour
 		// fired.
 		if (this.bullets_remain > 0 && this.bullets_limited)
 		{
-			this.misil_created = (UnityEngine.Object.Instantiate(this.MisilwithCamprefab, this.spawnMisilPoint.position, this.spawnMisilPoint.rotation) as GameObject);
+			this.misil_created = UnityEngine.Object.Instantiate(this.MisilwithCamprefab, this.spawnMisilPoint.position, this.spawnMisilPoint.rotation) as GameObject;
 			this.misil_created.transform.parent = this.weapon_models.transform;
 		}
 	}

@@ -65,7 +65,7 @@ public class BulletwithCam : MonoBehaviour {
 	{
 		if (misilTrigger_prefab)
 		{
-			GameObject obj = (GameObject) Instantiate(misilTrigger_prefab, targetpoint, Quaternion.identity);
+			Instantiate(misilTrigger_prefab, targetpoint, Quaternion.identity);
 		}
 		destroyobject();
 		Destroy(this.gameObject);

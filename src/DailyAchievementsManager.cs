@@ -158,8 +158,7 @@ public class DailyAchievementsManager {
         KillZombiesReward killZombiesReward = createEmptyAchievement(DailyAchievementType.KILL_ZOMBIES) as KillZombiesReward;
 
         // Unity's integer Range excludes the maximum, so this picks 2 to 9.
-        int zombiesToKill = UnityEngine.Random.Range(2, 10);
-        killZombiesReward.NumZombiesToKill = zombiesToKill;
+        killZombiesReward.NumZombiesToKill = UnityEngine.Random.Range(2, 10);
         
         return killZombiesReward;
     }

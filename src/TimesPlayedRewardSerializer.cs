@@ -9,9 +9,7 @@ public class TimesPlayedRewardSerializer : PlayerPrefsStringDataSerializer<Times
     {
         string dachSerialized = dachSerializer.Save(data);
         // Appends the target and count to the base string, e.g. "base;5;2" for target 5, 2 played.
-        string final = string.Format("{0};{1};{2}", dachSerialized, data.NumMissionsToPlay, data.MissionsPlayed);
-
-        return final;
+        return string.Format("{0};{1};{2}", dachSerialized, data.NumMissionsToPlay, data.MissionsPlayed);
     }
 
     public TimesPlayedReward Load(string source)
