@@ -21,7 +21,7 @@ public class AutoFireCS : MonoBehaviour
 		if (!WeaponsManager.weapons_loaded || WeaponsManager.id_arma_selected == -1)
 		{
 			WeaponsManager.Load_armas();
-			UnityEngine.Debug.Log("CARGA ARMAMENTO POR DEFECTO");
+			Debug.Log("CARGA ARMAMENTO POR DEFECTO");
 			WeaponsManager.id_arma_selected = SaveLoadData.loadInt("id_arma_selected", 0);
 			WeaponsManager.id_arma_primaria = SaveLoadData.loadInt("id_arma_primaria", 0);
 			WeaponsManager.id_arma_secundaria = SaveLoadData.loadInt("id_arma_secundaria", 1);
@@ -103,7 +103,7 @@ public class AutoFireCS : MonoBehaviour
 		this.isdispersion = false;
 		base.InvokeRepeating("check_stability", 1f, 2f);
 		// The first shot waits one fire interval from the start of the mission.
-		this.time_last_fire = UnityEngine.Time.time;
+		this.time_last_fire = Time.time;
 		this.scrollzoombar.gameObject.SetActive(false);
 		this.scrollzoombar.Value = SaveLoadData.loadFloat("last_scrollzoom", 1f);
 		this.oRotation = this.player.eulerAngles;
@@ -125,13 +125,7 @@ public class AutoFireCS : MonoBehaviour
 		{
 			this.music = musicObj.GetComponent<AudioSource>();
 			this.music.volume = 0f;
-			iTween.AudioTo(musicObj, iTween.Hash(new object[]
-			{
-				"volume",
-				DeadHunter.music_volumen,
-				"time",
-				2
-			}));
+			iTween.AudioTo(musicObj, iTween.Hash("volume", DeadHunter.music_volumen, "time", 2));
 			this.music.Play();
 		}
 		this.myfingermanager = UnityEngine.Object.FindObjectOfType<FingerManager>();
@@ -188,13 +182,7 @@ public class AutoFireCS : MonoBehaviour
 		{
 			this.music = musicObj.GetComponent<AudioSource>();
 			this.music.volume = 0f;
-			iTween.AudioTo(musicObj, iTween.Hash(new object[]
-			{
-				"volume",
-				DeadHunter.music_volumen,
-				"time",
-				2
-			}));
+			iTween.AudioTo(musicObj, iTween.Hash("volume", DeadHunter.music_volumen, "time", 2));
 			this.music.Play();
 		}
 	}
@@ -214,7 +202,7 @@ public class AutoFireCS : MonoBehaviour
 	private void check_tutorial()
 	{
 		// The key joins the three numbers as text, so map 1, type 4, mission 1 gives "141".
-		string missionKey = LoadMission.mission_map + string.Empty + LoadMission.mission_type + string.Empty + LoadMission.number_mission;
+		string missionKey = LoadMission.mission_map + "" + LoadMission.mission_type + "" + LoadMission.number_mission;
 		int tutorialId = 0;
 		switch (missionKey)
 		{
@@ -268,19 +256,19 @@ public class AutoFireCS : MonoBehaviour
 	public void startgame()
 	{
 		this.camblack = GameObject.Find("CameraBlack");
-		UnityEngine.Debug.Log("LoadMission.CarPathId:" + LoadMission.CarPathId);
+		Debug.Log("LoadMission.CarPathId:" + LoadMission.CarPathId);
 		if (LoadMission.CarPathId >= 1)
 		{
 			this.car_controller = UnityEngine.Object.FindObjectOfType<AICar>();
 			if (this.car_controller)
 			{
-				UnityEngine.Debug.Log("encontrado car controller");
+				Debug.Log("encontrado car controller");
 				this.car_controller.start_audio();
 				this.car_controller.start_car_game();
 			}
 			else
 			{
-				UnityEngine.Debug.Log("NO encontrado car controller");
+				Debug.Log("NO encontrado car controller");
 			}
 		}
 		if (this.spawnID != 0 || LoadMission.helicopter >= 1)
@@ -330,7 +318,7 @@ public class AutoFireCS : MonoBehaviour
 			{
 				this.helicopter_controller.start_audio();
 			}
-			UnityEngine.Debug.Log("cam helicopter");
+			Debug.Log("cam helicopter");
 		}
 		if (pathCamera)
 		{
@@ -381,7 +369,7 @@ public class AutoFireCS : MonoBehaviour
 
 	private void startgame5()
 	{
-		UnityEngine.Debug.Log("startgame5");
+		Debug.Log("startgame5");
 		if (this.camcuerda)
 		{
 			this.camcuerda.GetComponent<Camera>().enabled = false;
@@ -394,7 +382,7 @@ public class AutoFireCS : MonoBehaviour
 		base.InvokeRepeating("detectar_look_position", 1f, 0.1f);
 		if (LoadMission.helicopter >= 1 && this.helicopter_controller)
 		{
-			UnityEngine.Debug.Log("Encontrado Helicoptero");
+			Debug.Log("Encontrado Helicoptero");
 			this.helicopter_controller.start_helicopter_game();
 		}
 	}
@@ -740,7 +728,7 @@ public class AutoFireCS : MonoBehaviour
 				this.desactivaButtonZoom();
 				this.optimize_cam_screen();
 				this.camaraplayer.fieldOfView = this.correctorZoomSpawnPlayer * DeadHunter.default_cam_size * DeadHunter.multiplier_cam_size_aditional;
-				UnityEngine.Debug.Log("multiplier CAM:" + DeadHunter.multiplier_cam_size_aditional);
+				Debug.Log("multiplier CAM:" + DeadHunter.multiplier_cam_size_aditional);
 				DeadHunter.iszoom = false;
 				this.gui_zoom_mirilla.enabled = false;
 				this.gui_mirilla.enabled = true;
@@ -788,7 +776,6 @@ public class AutoFireCS : MonoBehaviour
 			}
 			this.is_scroll_zooming = false;
 		}
-		yield break;
 	}
 
 	private void quitarzoomya()
@@ -993,7 +980,7 @@ public class AutoFireCS : MonoBehaviour
 					{
 						this.btn_cambiarweapon.SetActive(true);
 					}
-					UnityEngine.Time.timeScale = DeadHunter.TimeScaleGame;
+					Time.timeScale = DeadHunter.TimeScaleGame;
 					this.is_reloading = false;
 					this.zoom_after_recarga = false;
 					this.activaButtonFire();
@@ -1095,7 +1082,6 @@ public class AutoFireCS : MonoBehaviour
 		{
 			this.disparo_sound.PlayOneShot(this.cartridge_clip_out, DeadHunter.effects_volumen);
 		}
-		yield break;
 	}
 
 	private IEnumerator sound_coloca_cartucho()
@@ -1105,7 +1091,6 @@ public class AutoFireCS : MonoBehaviour
 		{
 			this.disparo_sound.PlayOneShot(this.cartridge_clip, DeadHunter.effects_volumen);
 		}
-		yield break;
 	}
 
 	private IEnumerator sound_coloca_misil()
@@ -1115,7 +1100,6 @@ public class AutoFireCS : MonoBehaviour
 		{
 			this.disparo_sound.PlayOneShot(this.cartridge_clip, DeadHunter.effects_volumen);
 		}
-		yield break;
 	}
 
 	private IEnumerator sound_recarga_bala(int veces)
@@ -1130,7 +1114,6 @@ public class AutoFireCS : MonoBehaviour
 			}
 			i++;
 		}
-		yield break;
 	}
 
 	private void recarga_animation_in()
@@ -1346,19 +1329,7 @@ public class AutoFireCS : MonoBehaviour
 			}
 			if (this.gui_zoom_mirilla.enabled)
 			{
-				iTween.ScaleFrom(this.gui_zoom_mirilla.gameObject, iTween.Hash(new object[]
-				{
-					"x",
-					1.1f,
-					"y",
-					1.1f,
-					"time",
-					0.25f,
-					"delay",
-					0.05f,
-					"easetype",
-					"spring"
-				}));
+				iTween.ScaleFrom(this.gui_zoom_mirilla.gameObject, iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.25f, "delay", 0.05f, "easetype", "spring"));
 			}
 			// Spread moves the ray origin, not its direction. Hip fire gets full spread and zoom
 			// without a scope gets half. A scope or a pistol or bow (precisionmaxima) gets none.
@@ -1716,15 +1687,14 @@ public class AutoFireCS : MonoBehaviour
 		}
 		else if (this.bullets_limited && this.bullets_remain <= 0)
 		{
-			UnityEngine.Debug.Log("no tienes missiles");
+			Debug.Log("no tienes missiles");
 			this.activate_more_missiles();
 		}
-		yield break;
 	}
 
 	private void desactiveBulletCam()
 	{
-		UnityEngine.Debug.Log("desactiveBulletCam");
+		Debug.Log("desactiveBulletCam");
 		if (!this.CamCuerda_activada)
 		{
 			base.CancelInvoke("desactiveBulletCam");
@@ -1770,7 +1740,7 @@ public class AutoFireCS : MonoBehaviour
 	{
 		if (!this.endgame && !DeadHunter.MODE_CUTSCENE)
 		{
-			UnityEngine.Debug.Log("HAN ATACADO A UN HUMANO!!");
+			Debug.Log("HAN ATACADO A UN HUMANO!!");
 			this.mensaje(LoadLanguage.gettext("HUMAN ATTACKED!!"));
 			DeadHunter.humanos_alcanzados++;
 			// The hit count is capped at the limit. Reaching it plays the death camera and fails
@@ -1779,7 +1749,7 @@ public class AutoFireCS : MonoBehaviour
 			this.alerta_panel_humans();
 			if (DeadHunter.humanos_alcanzados >= LoadMission.human_died_permitted)
 			{
-				UnityEngine.Debug.Log("TODOS MUERTOS");
+				Debug.Log("TODOS MUERTOS");
 				this.activa_cam_muerte(this.lastzombiemordiendo_pos);
 				this.final(false);
 				this.endgame = true;
@@ -1791,25 +1761,11 @@ public class AutoFireCS : MonoBehaviour
 	{
 		// Goal 10 with 2 converted humans and 11 kills leaves 1, which starts the looping pulse.
 		int remaining = LoadMission.mission_zombies_objetive + this.humans_convert_to_zombie - DeadHunter.zombies_objetivo;
-		this.zombies_uipanel_counter.text = string.Concat(remaining);
+		this.zombies_uipanel_counter.text = remaining.ToString();
 		this.zombies_uipanel_counter.Commit();
 		if (remaining == 1)
 		{
-			iTween.ScaleFrom(this.zombies_uipanel_obj.gameObject, iTween.Hash(new object[]
-			{
-				"name",
-				"panelzombie",
-				"x",
-				1.2f,
-				"y",
-				1.2f,
-				"time",
-				0.5f,
-				"easetype",
-				iTween.EaseType.linear,
-				"looptype",
-				iTween.LoopType.pingPong
-			}));
+			iTween.ScaleFrom(this.zombies_uipanel_obj.gameObject, iTween.Hash("name", "panelzombie", "x", 1.2f, "y", 1.2f, "time", 0.5f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 			if (this.music && !this.clip_tension)
 			{
 				return;
@@ -1817,19 +1773,7 @@ public class AutoFireCS : MonoBehaviour
 		}
 		else
 		{
-			iTween.ScaleFrom(this.zombies_uipanel_obj.gameObject, iTween.Hash(new object[]
-			{
-				"name",
-				"panelzombie",
-				"x",
-				1.2f,
-				"y",
-				1.2f,
-				"time",
-				1.5f,
-				"easetype",
-				"linear"
-			}));
+			iTween.ScaleFrom(this.zombies_uipanel_obj.gameObject, iTween.Hash("name", "panelzombie", "x", 1.2f, "y", 1.2f, "time", 1.5f, "easetype", "linear"));
 		}
 	}
 
@@ -1838,36 +1782,16 @@ public class AutoFireCS : MonoBehaviour
 		if (DeadHunter.music_volumen > 0f)
 		{
 			this.music.clip = this.clip_tension;
-			iTween.AudioTo(this.music.gameObject, iTween.Hash(new object[]
-			{
-				"volume",
-				1,
-				"time",
-				2,
-				"easetype",
-				iTween.EaseType.linear
-			}));
+			iTween.AudioTo(this.music.gameObject, iTween.Hash("volume", 1, "time", 2, "easetype", iTween.EaseType.linear));
 			this.music.Play();
 		}
 	}
 
 	private void alerta_panel_humans()
 	{
-		this.humans_uipanel_counter.text = string.Concat(LoadMission.human_died_permitted - DeadHunter.humanos_alcanzados);
+		this.humans_uipanel_counter.text = (LoadMission.human_died_permitted - DeadHunter.humanos_alcanzados).ToString();
 		this.humans_uipanel_counter.Commit();
-		iTween.ScaleFrom(this.humans_uipanel_obj.gameObject, iTween.Hash(new object[]
-		{
-			"name",
-			"panelzombie",
-			"x",
-			1.2f,
-			"y",
-			1.2f,
-			"time",
-			0.5f,
-			"easetype",
-			"linear"
-		}));
+		iTween.ScaleFrom(this.humans_uipanel_obj.gameObject, iTween.Hash("name", "panelzombie", "x", 1.2f, "y", 1.2f, "time", 0.5f, "easetype", "linear"));
 	}
 
 	private void cancel_alerta_panel_humans()
@@ -1877,7 +1801,7 @@ public class AutoFireCS : MonoBehaviour
 
 	private void updateSpriteColor_panel_humans(Color32 newcolor)
 	{
-		UnityEngine.Debug.Log("que pasa:" + newcolor);
+		Debug.Log("que pasa:" + newcolor);
 	}
 
 	public void activa_cam_muerte(Vector3 human_position)
@@ -1889,43 +1813,13 @@ public class AutoFireCS : MonoBehaviour
 			if (this.triggersBulletsCams)
 			{
 				this.camaramuertefinal_activada = true;
-				UnityEngine.Debug.Log("ACTIVA CAMARA MUERTE!" + human_position);
+				Debug.Log("ACTIVA CAMARA MUERTE!" + human_position);
 				this.triggersBulletsCams.camref_whenzombiemuerde.transform.position = this.mytransform.position + this.mytransform.forward * 2f;
 				this.triggersBulletsCams.camref_whenzombiemuerde.transform.rotation = this.mytransform.rotation;
 				Vector3 cameraTarget = human_position + new Vector3(2f, 5f, -5f);
-				iTween.MoveTo(this.triggersBulletsCams.camref_whenzombiemuerde.gameObject, iTween.Hash(new object[]
-				{
-					"position",
-					cameraTarget,
-					"time",
-					4,
-					"delay",
-					1.5f,
-					"easetype",
-					iTween.EaseType.easeOutCubic
-				}));
-				iTween.RotateTo(this.triggersBulletsCams.camref_whenzombiemuerde.gameObject, iTween.Hash(new object[]
-				{
-					"rotation",
-					new Vector3(45f, 0f, 0f),
-					"time",
-					2,
-					"delay",
-					2.5f,
-					"easetype",
-					iTween.EaseType.easeOutBack
-				}));
-				iTween.LookTo(this.triggersBulletsCams.camref_whenzombiemuerde.gameObject, iTween.Hash(new object[]
-				{
-					"looktarget",
-					human_position,
-					"time",
-					1,
-					"delay",
-					0.5f,
-					"easetype",
-					iTween.EaseType.linear
-				}));
+				iTween.MoveTo(this.triggersBulletsCams.camref_whenzombiemuerde.gameObject, iTween.Hash("position", cameraTarget, "time", 4, "delay", 1.5f, "easetype", iTween.EaseType.easeOutCubic));
+				iTween.RotateTo(this.triggersBulletsCams.camref_whenzombiemuerde.gameObject, iTween.Hash("rotation", new Vector3(45f, 0f, 0f), "time", 2, "delay", 2.5f, "easetype", iTween.EaseType.easeOutBack));
+				iTween.LookTo(this.triggersBulletsCams.camref_whenzombiemuerde.gameObject, iTween.Hash("looktarget", human_position, "time", 1, "delay", 0.5f, "easetype", iTween.EaseType.linear));
 				if (this.camblack)
 				{
 					this.camblack.SendMessage("activar", SendMessageOptions.DontRequireReceiver);
@@ -1934,7 +1828,7 @@ public class AutoFireCS : MonoBehaviour
 			}
 			else
 			{
-				UnityEngine.Debug.Log(" NO SE HA ACTIVA CAMARA MUERTE!");
+				Debug.Log(" NO SE HA ACTIVA CAMARA MUERTE!");
 			}
 		}
 	}
@@ -1989,15 +1883,7 @@ public class AutoFireCS : MonoBehaviour
 		}
 		if (DeadHunter.music_volumen > 0f && this.music)
 		{
-			iTween.AudioTo(this.music.gameObject, iTween.Hash(new object[]
-			{
-				"volume",
-				0,
-				"time",
-				2,
-				"easetype",
-				iTween.EaseType.linear
-			}));
+			iTween.AudioTo(this.music.gameObject, iTween.Hash("volume", 0, "time", 2, "easetype", iTween.EaseType.linear));
 		}
 		if (iscompleted)
 		{
@@ -2050,15 +1936,7 @@ public class AutoFireCS : MonoBehaviour
 		{
 			this.music.loop = false;
 			this.music.clip = this.clip_final_failed;
-			iTween.AudioTo(this.music.gameObject, iTween.Hash(new object[]
-			{
-				"volume",
-				DeadHunter.music_volumen * 1.5f,
-				"time",
-				1,
-				"easetype",
-				iTween.EaseType.linear
-			}));
+			iTween.AudioTo(this.music.gameObject, iTween.Hash("volume", DeadHunter.music_volumen * 1.5f, "time", 1, "easetype", iTween.EaseType.linear));
 			this.music.Play();
 		}
 	}
@@ -2069,15 +1947,7 @@ public class AutoFireCS : MonoBehaviour
 		{
 			this.music.clip = this.clip_final_ok;
 			this.music.loop = false;
-			iTween.AudioTo(this.music.gameObject, iTween.Hash(new object[]
-			{
-				"volume",
-				DeadHunter.music_volumen * 1.5f,
-				"time",
-				1,
-				"easetype",
-				iTween.EaseType.linear
-			}));
+			iTween.AudioTo(this.music.gameObject, iTween.Hash("volume", DeadHunter.music_volumen * 1.5f, "time", 1, "easetype", iTween.EaseType.linear));
 			this.music.Play();
 		}
 	}
@@ -2184,7 +2054,7 @@ public class AutoFireCS : MonoBehaviour
 	{
 		if (!DeadHunter.MODE_CUTSCENE)
 		{
-			UnityEngine.Debug.Log("adding a new zombie in panel");
+			Debug.Log("adding a new zombie in panel");
 			this.humans_convert_to_zombie++;
 			this.alerta_panel_zombies();
 		}
@@ -2198,10 +2068,10 @@ public class AutoFireCS : MonoBehaviour
 		}
 		else
 		{
-			this.humans_uipanel_counter.text = string.Concat(LoadMission.human_died_permitted - DeadHunter.humanos_alcanzados);
+			this.humans_uipanel_counter.text = (LoadMission.human_died_permitted - DeadHunter.humanos_alcanzados).ToString();
 			this.humans_uipanel_counter.Commit();
 		}
-		this.zombies_uipanel_counter.text = string.Concat(LoadMission.mission_zombies_objetive);
+		this.zombies_uipanel_counter.text = LoadMission.mission_zombies_objetive.ToString();
 		this.zombies_uipanel_counter.Commit();
 	}
 
@@ -2399,13 +2269,13 @@ public class AutoFireCS : MonoBehaviour
 		{
 			this.radar_btn.SetActive(false);
 		}
-		this.spankys_text.text = string.Concat(this.spankys);
+		this.spankys_text.text = this.spankys.ToString();
 		this.spankys_text.Commit();
-		this.bullets_hollow.text = string.Concat(this.balas_especiales);
+		this.bullets_hollow.text = this.balas_especiales.ToString();
 		this.bullets_hollow.Commit();
-		this.dogs_text.text = string.Concat(this.dogs);
+		this.dogs_text.text = this.dogs.ToString();
 		this.dogs_text.Commit();
-		this.radar_text.text = string.Concat(this.radarcells);
+		this.radar_text.text = this.radarcells.ToString();
 		this.radar_text.Commit();
 		if (this.bool_spankys)
 		{
@@ -2505,7 +2375,7 @@ public class AutoFireCS : MonoBehaviour
 		switch (this.pre_select_powerup)
 		{
 		case 1:
-			UnityEngine.Debug.Log("SPANKY:" + WeaponsManager.price[12] + " TIPO " + WeaponsManager.ismoneyorgold[12]);
+			Debug.Log("SPANKY:" + WeaponsManager.price[12] + " TIPO " + WeaponsManager.ismoneyorgold[12]);
 			this.pre_tipo_moneda = WeaponsManager.ismoneyorgold[12];
 			this.pre_valor_moneda = WeaponsManager.price[12];
 			this.ui_comprar_mas_title.text = LoadLanguage.gettext("YOU DONT HAVE ANY SPANKY BAR AVAILABLE");
@@ -2530,13 +2400,13 @@ public class AutoFireCS : MonoBehaviour
 		if (this.pre_tipo_moneda == 0)
 		{
 			this.ui_comprar_mas_money_icon.SetActive(true);
-			this.ui_comprar_mas_money_value.text = string.Concat(this.pre_valor_moneda);
+			this.ui_comprar_mas_money_value.text = this.pre_valor_moneda.ToString();
 			this.ui_comprar_mas_money_value.Commit();
 		}
 		else
 		{
 			this.ui_comprar_mas_gold_icon.SetActive(true);
-			this.ui_comprar_mas_gold_value.text = string.Concat(this.pre_valor_moneda);
+			this.ui_comprar_mas_gold_value.text = this.pre_valor_moneda.ToString();
 			this.ui_comprar_mas_gold_value.Commit();
 		}
 	}
@@ -2545,7 +2415,7 @@ public class AutoFireCS : MonoBehaviour
 	{
 		int money = SaveLoadData.loadInt("money", 0);
 		int gold = SaveLoadData.loadInt("gold", 0);
-		string currencyKey = string.Empty;
+		string currencyKey = "";
 		int balance = 0;
 		if (this.pre_tipo_moneda == 0)
 		{
@@ -2571,7 +2441,7 @@ public class AutoFireCS : MonoBehaviour
 			{
 			case 1:
 				this.spankys += DeadHunter.shop_pack_consumibles_count;
-				UnityEngine.Debug.Log("te has gastado" + this.pre_valor_moneda);
+				Debug.Log("te has gastado" + this.pre_valor_moneda);
 				this.activate_powerup();
 				break;
 			case 2:
@@ -2625,7 +2495,7 @@ public class AutoFireCS : MonoBehaviour
 
 	private void post_activate_more_missiles()
 	{
-		UnityEngine.Debug.Log("post_activate_more_missiles activate");
+		Debug.Log("post_activate_more_missiles activate");
 		this.create_misil();
 		this.activaButtonFire();
 		this.update_gui_text();
@@ -2657,7 +2527,7 @@ public class AutoFireCS : MonoBehaviour
 		}
 		else
 		{
-			UnityEngine.Debug.Log("debes mostrar comprar powerup");
+			Debug.Log("debes mostrar comprar powerup");
 			this.open_comprar_mas();
 		}
 	}
@@ -2680,19 +2550,7 @@ public class AutoFireCS : MonoBehaviour
 			this.fx_freeze.SendMessage("activared", SendMessageOptions.DontRequireReceiver);
 			Metricas.estadisticas_saveIntIncremental("hollow_bullets_usados", 1);
 			this.update_extrapowers();
-			iTween.ScaleTo(this.bullets_btn_sprite.transform.gameObject, iTween.Hash(new object[]
-			{
-				"x",
-				1.1f,
-				"y",
-				1.1f,
-				"time",
-				0.5f,
-				"easetype",
-				"linear",
-				"looptype",
-				iTween.LoopType.pingPong
-			}));
+			iTween.ScaleTo(this.bullets_btn_sprite.transform.gameObject, iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", "linear", "looptype", iTween.LoopType.pingPong));
 			this.bullets_btn_sprite_bg.spriteId = 2;
 			if (DeadHunter.tutorial_status <= 5)
 			{
@@ -2713,7 +2571,7 @@ public class AutoFireCS : MonoBehaviour
 		{
 			// Timers run on scaled time, so they stop while a window sets timeScale to 0. Start
 			// 100, length 30 and now 112.4 show "17s".
-			this.bullets_timer_hollow.text = string.Concat(Mathf.FloorToInt(this.actual_timer_bullets + DeadHunter.tiempo_para_consumibles - now)) + "s";
+			this.bullets_timer_hollow.text = Mathf.FloorToInt(this.actual_timer_bullets + DeadHunter.tiempo_para_consumibles - now) + "s";
 			this.bullets_timer_hollow.Commit();
 			return;
 		}
@@ -2753,7 +2611,7 @@ public class AutoFireCS : MonoBehaviour
 		}
 		else
 		{
-			UnityEngine.Debug.Log("debes mostrar comprar powerup spankys");
+			Debug.Log("debes mostrar comprar powerup spankys");
 			this.open_comprar_mas();
 		}
 	}
@@ -2784,20 +2642,8 @@ public class AutoFireCS : MonoBehaviour
 				this.car_controller.slowmotion_ON();
 			}
 			this.update_extrapowers();
-			iTween.ScaleTo(this.spanky_btn_sprite.transform.gameObject, iTween.Hash(new object[]
-			{
-				"x",
-				1.1f,
-				"y",
-				1.1f,
-				"time",
-				0.5f,
-				"easetype",
-				"linear",
-				"looptype",
-				iTween.LoopType.pingPong
-			}));
-			UnityEngine.Debug.Log("activado spanky");
+			iTween.ScaleTo(this.spanky_btn_sprite.transform.gameObject, iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", "linear", "looptype", iTween.LoopType.pingPong));
+			Debug.Log("activado spanky");
 			this.spanky_btn_sprite_bg.spriteId = 2;
 			if (DeadHunter.tutorial_status <= 5)
 			{
@@ -2816,7 +2662,7 @@ public class AutoFireCS : MonoBehaviour
 		float now = Time.time;
 		if (now < this.actual_timer_spanky + DeadHunter.tiempo_para_consumibles)
 		{
-			this.spankys_timer_text.text = string.Concat(Mathf.FloorToInt(this.actual_timer_spanky + DeadHunter.tiempo_para_consumibles - now)) + "s";
+			this.spankys_timer_text.text = Mathf.FloorToInt(this.actual_timer_spanky + DeadHunter.tiempo_para_consumibles - now) + "s";
 			this.spankys_timer_text.Commit();
 			return;
 		}
@@ -2871,7 +2717,7 @@ public class AutoFireCS : MonoBehaviour
 			}
 			else
 			{
-				UnityEngine.Debug.Log("debes mostrar comprar powerup spankys");
+				Debug.Log("debes mostrar comprar powerup spankys");
 				this.open_comprar_mas();
 			}
 		}
@@ -2927,19 +2773,7 @@ public class AutoFireCS : MonoBehaviour
 			SaveLoadData.saveInt("radarcells", this.radarcells, true);
 			Metricas.estadisticas_saveIntIncremental("radarcells_usados", 1);
 			this.update_extrapowers();
-			iTween.ScaleTo(this.radar_btn_sprite.transform.gameObject, iTween.Hash(new object[]
-			{
-				"x",
-				1.1f,
-				"y",
-				1.1f,
-				"time",
-				0.5f,
-				"easetype",
-				"linear",
-				"looptype",
-				iTween.LoopType.pingPong
-			}));
+			iTween.ScaleTo(this.radar_btn_sprite.transform.gameObject, iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", "linear", "looptype", iTween.LoopType.pingPong));
 			this.radar_btn_sprite_bg.spriteId = 2;
 			Metricas.played_radar_consumidos++;
 			if (DeadHunter.ALLOW_LOGGER)
@@ -2947,7 +2781,6 @@ public class AutoFireCS : MonoBehaviour
 				ScreenCapture.logger_add_line("CONSUMES UN RADAR CELL");
 			}
 		}
-		yield break;
 	}
 
 	private void counterdown_radar()
@@ -2960,7 +2793,7 @@ public class AutoFireCS : MonoBehaviour
 		float now = Time.time;
 		if (now < this.actual_timer_radar + DeadHunter.tiempo_para_radar)
 		{
-			this.radar_timer_text.text = string.Concat(Mathf.FloorToInt(this.actual_timer_radar + DeadHunter.tiempo_para_radar - now)) + "s";
+			this.radar_timer_text.text = Mathf.FloorToInt(this.actual_timer_radar + DeadHunter.tiempo_para_radar - now) + "s";
 			this.radar_timer_text.Commit();
 			if (DeadHunter.effects_volumen > 0f)
 			{
@@ -3000,17 +2833,7 @@ public class AutoFireCS : MonoBehaviour
 		{
 			this.myradarcontrol.desactivarRadar();
 		}
-		iTween.ScaleTo(this.radar_btn_sprite.transform.gameObject, iTween.Hash(new object[]
-		{
-			"x",
-			1f,
-			"y",
-			1f,
-			"time",
-			0.1f,
-			"easetype",
-			"linear"
-		}));
+		iTween.ScaleTo(this.radar_btn_sprite.transform.gameObject, iTween.Hash("x", 1f, "y", 1f, "time", 0.1f, "easetype", "linear"));
 		this.bool_radar = false;
 		this.radar_btn_sprite_bg.spriteId = 9;
 		this.activarButtonHollowBullets();
@@ -3033,12 +2856,11 @@ public class AutoFireCS : MonoBehaviour
 		{
 			this.btn_cambiarweapon.SetActive(true);
 		}
-		if (this.old_handanimation != string.Empty)
+		if (this.old_handanimation != "")
 		{
 			this.hand_animator.Play(this.old_handanimation);
 		}
 		this.update_extrapowers();
-		yield break;
 	}
 
 	public void add_dogs_from_fb()
@@ -3068,7 +2890,7 @@ public class AutoFireCS : MonoBehaviour
 		else
 		{
 			this.pre_select_powerup = 3;
-			UnityEngine.Debug.Log("debes loguearte a facebook");
+			Debug.Log("debes loguearte a facebook");
 			UnityEngine.Object.Instantiate(Resources.Load("Prefabs/ui_question_login_fb"));
 			this.login_to_fb_opened = true;
 		}
@@ -3089,20 +2911,8 @@ public class AutoFireCS : MonoBehaviour
 			Metricas.estadisticas_saveIntIncremental("dogs_usados", 1);
 			this.createDog();
 			this.update_extrapowers();
-			iTween.ScaleTo(this.dog_btn_sprite.transform.gameObject, iTween.Hash(new object[]
-			{
-				"x",
-				1.1f,
-				"y",
-				1.1f,
-				"time",
-				0.5f,
-				"easetype",
-				"linear",
-				"looptype",
-				iTween.LoopType.pingPong
-			}));
-			UnityEngine.Debug.Log("activado dog");
+			iTween.ScaleTo(this.dog_btn_sprite.transform.gameObject, iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", "linear", "looptype", iTween.LoopType.pingPong));
+			Debug.Log("activado dog");
 			this.dog_btn_sprite_bg.spriteId = 2;
 			if (DeadHunter.ALLOW_LOGGER)
 			{
@@ -3116,7 +2926,7 @@ public class AutoFireCS : MonoBehaviour
 		float now = Time.time;
 		if (now < this.actual_timer_dog + DeadHunter.action_dog_time_buttonactive)
 		{
-			this.dogs_timer_text.text = string.Concat(Mathf.FloorToInt(this.actual_timer_dog + DeadHunter.action_dog_time_buttonactive - now)) + "s";
+			this.dogs_timer_text.text = Mathf.FloorToInt(this.actual_timer_dog + DeadHunter.action_dog_time_buttonactive - now) + "s";
 			this.dogs_timer_text.Commit();
 			return;
 		}
@@ -3133,14 +2943,14 @@ public class AutoFireCS : MonoBehaviour
 		PersonControl2 target = this.mycreatemutantes.zombieMasPeligrosoParaPerro();
 		if (target && !target.ishuman)
 		{
-			UnityEngine.Debug.Log("creo perro");
+			Debug.Log("creo perro");
 			Transform dogTarget = target.transform;
 			Vector3 dogPosition = target.transform.position;
 			if (target.targetOfthePerson != null)
 			{
 				dogTarget = target.targetOfthePerson;
 				dogPosition = target.targetOfthePerson.position;
-				UnityEngine.Debug.Log("zombie target person:" + dogTarget);
+				Debug.Log("zombie target person:" + dogTarget);
 			}
 			else
 			{
@@ -3182,7 +2992,7 @@ public class AutoFireCS : MonoBehaviour
 	private void hide_mensaje()
 	{
 		this.ui_sms.renderer.enabled = false;
-		this.ui_sms.text = string.Empty;
+		this.ui_sms.text = "";
 		this.ui_sms.Commit();
 	}
 
@@ -3249,7 +3059,7 @@ public class AutoFireCS : MonoBehaviour
 	/// </summary>
 	public int spawnID = 1;
 
-	private RaycastHit rayHitInfo = default(RaycastHit);
+	private RaycastHit rayHitInfo;
 
 	private int id_touch_moved;
 
@@ -3432,7 +3242,7 @@ public class AutoFireCS : MonoBehaviour
 
 	private Vector3 stability_target;
 
-	private Vector2 random_stability = default(Vector2);
+	private Vector2 random_stability;
 
 	private int t;
 
