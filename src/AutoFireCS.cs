@@ -1530,38 +1530,38 @@ public class AutoFireCS : MonoBehaviour
 									{
 										GameObject newbulletCam = new GameObject();
 										newbulletCam = (!flecha) ? (UnityEngine.Object.Instantiate(this.bulletwithCamprefab, this.spawnPoint.position, this.spawnPoint.rotation) as GameObject) : (UnityEngine.Object.Instantiate(Resources.Load("Prefabs/bulletwithCamFlecha"), this.spawnPoint.position, this.spawnPoint.rotation) as GameObject);
-										BulletwithCam bulletcontrol3 = newbulletCam.GetComponent<BulletwithCam>();
-										bulletcontrol3.lifeTime = Mathf.Min(hitInfo.distance / bulletcontrol3.speed, 1.5f);
-										bulletcontrol3.zombieobj = zombie.tr;
-										time_wait = bulletcontrol3.lifeTime;
-										bulletcontrol3.distance = hitInfo.distance;
+										BulletwithCam bulletcontrol = newbulletCam.GetComponent<BulletwithCam>();
+										bulletcontrol.lifeTime = Mathf.Min(hitInfo.distance / bulletcontrol.speed, 1.5f);
+										bulletcontrol.zombieobj = zombie.tr;
+										time_wait = bulletcontrol.lifeTime;
+										bulletcontrol.distance = hitInfo.distance;
 										// The camera bullet aims ahead of the zombie by speed ×
 										// flight time. For example, speed 2 and lifetime 0.5 put
 										// the target point 1 unit along its forward.
-										Vector3 targetpoint = hitInfo.point + zombie.tr.forward * bulletcontrol3.lifeTime * zombie.actualspeed;
-										bulletcontrol3.targetpoint = targetpoint;
+										Vector3 targetpoint = hitInfo.point + zombie.tr.forward * bulletcontrol.lifeTime * zombie.actualspeed;
+										bulletcontrol.targetpoint = targetpoint;
 										newhitpoint = targetpoint;
 										if (this.triggersBulletsCams)
 										{
 											this.isbulletcam_active = true;
-											bulletcontrol3.nexttarget = this.triggersBulletsCams.CameraFromSpawn((int)zombie.actual_spawnID);
+											bulletcontrol.nexttarget = this.triggersBulletsCams.CameraFromSpawn((int)zombie.actual_spawnID);
 										}
 									}
 									else
 									{
 										GameObject newmultiplebulletCam = UnityEngine.Object.Instantiate(this.bulletSecundariawithCamprefab, this.spawnPoint.position, this.spawnPoint.rotation) as GameObject;
-										BulletSecundariawithCam bulletcontrol2 = newmultiplebulletCam.GetComponent<BulletSecundariawithCam>();
-										bulletcontrol2.lifeTime = Mathf.Min(hitInfo.distance / bulletcontrol2.speed, 1.5f);
-										time_wait = bulletcontrol2.lifeTime;
-										bulletcontrol2.distance = hitInfo.distance;
-										bulletcontrol2.zombieobj = zombie.tr;
-										Vector3 targetpoint = hitInfo.point + zombie.tr.forward * bulletcontrol2.lifeTime * zombie.actualspeed;
-										bulletcontrol2.targetpoint = targetpoint;
+										BulletSecundariawithCam multiplebulletcontrol = newmultiplebulletCam.GetComponent<BulletSecundariawithCam>();
+										multiplebulletcontrol.lifeTime = Mathf.Min(hitInfo.distance / multiplebulletcontrol.speed, 1.5f);
+										time_wait = multiplebulletcontrol.lifeTime;
+										multiplebulletcontrol.distance = hitInfo.distance;
+										multiplebulletcontrol.zombieobj = zombie.tr;
+										Vector3 targetpoint = hitInfo.point + zombie.tr.forward * multiplebulletcontrol.lifeTime * zombie.actualspeed;
+										multiplebulletcontrol.targetpoint = targetpoint;
 										newhitpoint = targetpoint;
 										if (this.triggersBulletsCams)
 										{
 											this.isbulletcam_active = true;
-											bulletcontrol2.nexttarget = this.triggersBulletsCams.CameraFromSpawn((int)zombie.actual_spawnID);
+											multiplebulletcontrol.nexttarget = this.triggersBulletsCams.CameraFromSpawn((int)zombie.actual_spawnID);
 										}
 									}
 									// The player and UI cameras stay off while the bullet camera

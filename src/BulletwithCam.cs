@@ -93,8 +93,8 @@ public class BulletwithCam : MonoBehaviour {
 			soundfx.volume=DeadHunter.effects_volumen;
 			// Sound starts 0.2 s after the flight time, never before 0.1 s, e.g. 0.7 s when
 			// lifeTime is 0.5.
-			float lifeHalf = Mathf.Max(0.1f, lifeTime+0.2f);
-			soundfx.PlayDelayed(lifeHalf);
+			float soundDelay = Mathf.Max(0.1f, lifeTime+0.2f);
+			soundfx.PlayDelayed(soundDelay);
 		}
 		iTween.MoveTo(this.gameObject, iTween.Hash("position",targetpoint, "time",lifeTime, "delay",0.1f,   "easetype", "linear" ));
 	}

@@ -17,10 +17,7 @@ public class DailyAchievementsManager {
     public const string KEY_ACH2_DATA = "daily_ach_2_data";
     public const string KEY_ACH3_DATA = "daily_ach_3_data";
     
-    /// <summary>
-    /// 24 h × 3600 s × 10,000,000 ticks per second = 864,000,000,000 ticks.
-    /// </summary>
-    private const long TIMESPAN = 864000000000L; // 24 hours in ticks (10,000 ticks = 1ms)
+    private const long TIMESPAN = TimeSpan.TicksPerDay;
     
     /// <summary>
     /// UUID the next created challenge receives; it is saved after every increment.
@@ -69,10 +66,10 @@ public class DailyAchievementsManager {
     public static void UpdateDailyAchievements()
     {
         // Compare save date with actual date
-        long timeMilSpan = (DateTime.Now.Ticks - SaveLoadData.LoadLong(KEY_GENERATED_ACH_DATE, 0L));
+        long elapsedTicks = (DateTime.Now.Ticks - SaveLoadData.LoadLong(KEY_GENERATED_ACH_DATE, 0L));
 
         // Compare the time span with constant (today timespan > 24 hours)
-        if (timeMilSpan > TIMESPAN)
+        if (elapsedTicks > TIMESPAN)
         {
             createAchievements();
         }
