@@ -455,11 +455,11 @@ public class AutoFireCS : MonoBehaviour
 			{
 				if (Input.GetTouch(i).phase == TouchPhase.Began && !this.is_scroll_zooming)
 				{
-					this.initialmouseposition = new Vector3(0f, 0f, 0f);
+					this.initialmouseposition = Vector3.zero;
 				}
 				if (Input.GetTouch(i).phase == TouchPhase.Ended)
 				{
-					this.initialmouseposition = new Vector3(0f, 0f, 0f);
+					this.initialmouseposition = Vector3.zero;
 					this.posX = 0f;
 					this.posY = 0f;
 					this.is_scroll_zooming = false;
@@ -823,7 +823,7 @@ public class AutoFireCS : MonoBehaviour
 
 	private void activaButtonFire()
 	{
-		this.button_fire_sprite.color = new Color(1f, 1f, 1f, 1f);
+		this.button_fire_sprite.color = Color.white;
 		// The collider, not the colour, is what blocks taps.
 		this.button_fire_sprite.collider.enabled = true;
 	}
@@ -844,7 +844,7 @@ public class AutoFireCS : MonoBehaviour
 	{
 		if (!this.is_reloading && !this.bool_spankys && this.allow_radar)
 		{
-			this.button_radar_sprite.color = new Color(1f, 1f, 1f, 1f);
+			this.button_radar_sprite.color = Color.white;
 			this.button_radar_sprite.collider.enabled = true;
 		}
 	}
@@ -853,7 +853,7 @@ public class AutoFireCS : MonoBehaviour
 	{
 		if (this.allow_spankys)
 		{
-			this.button_spanky_sprite.color = new Color(1f, 1f, 1f, 1f);
+			this.button_spanky_sprite.color = Color.white;
 			this.button_spanky_sprite.collider.enabled = true;
 		}
 	}
@@ -871,7 +871,7 @@ public class AutoFireCS : MonoBehaviour
 	{
 		if (this.allow_hollows)
 		{
-			this.button_hollowbullets_sprite.color = new Color(1f, 1f, 1f, 1f);
+			this.button_hollowbullets_sprite.color = Color.white;
 			this.button_hollowbullets_sprite.collider.enabled = true;
 		}
 	}
@@ -889,7 +889,7 @@ public class AutoFireCS : MonoBehaviour
 	{
 		if (this.allow_dogs)
 		{
-			this.button_dogs_sprite.color = new Color(1f, 1f, 1f, 1f);
+			this.button_dogs_sprite.color = Color.white;
 			this.button_dogs_sprite.collider.enabled = true;
 		}
 	}
@@ -905,7 +905,7 @@ public class AutoFireCS : MonoBehaviour
 
 	private void activaButtonZoom()
 	{
-		this.button_zoom_sprite.color = new Color(1f, 1f, 1f, 1f);
+		this.button_zoom_sprite.color = Color.white;
 		this.button_zoom_sprite.collider.enabled = true;
 	}
 
@@ -3108,7 +3108,7 @@ public class AutoFireCS : MonoBehaviour
 
 	public float move_sensibilidad = 1.25f;
 
-	private Vector3 player_dispersion_disparo = new Vector3(0f, 0f, 0f);
+	private Vector3 player_dispersion_disparo = Vector3.zero;
 
 	private Vector3 sintarget;
 
