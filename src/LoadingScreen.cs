@@ -45,7 +45,7 @@ public Texture loading_texture_1280;
                         Mesh mesh = GetComponent<MeshFilter>().sharedMesh;
                         Vector3 min = new Vector3(0f, 0f, distancefromCam);
                         Vector3 max = new Vector3(1f, 1f, distancefromCam);
-                        Vector3 newPos=new Vector3(0.5f,0.5f, distancefromCam);;
+                        Vector3 newPos=new Vector3(0.5f,0.5f, distancefromCam);
                         tr.position= CameraUI.ViewportToWorldPoint(newPos);
                         Bounds b=new Bounds();
                         b.SetMinMax(CameraUI.ViewportToWorldPoint(min),CameraUI.ViewportToWorldPoint(max));

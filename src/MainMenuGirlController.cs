@@ -42,7 +42,7 @@ public class MainMenuGirlController : MonoBehaviour
 	if (!DeadHunter.is_ui_window_opened)
 	{        if (drag.State == GestureRecognitionState.Ended)
         {
-			if (valid == true)
+			if (valid)
 			{
                 // Turns the last move into a speed, e.g. 20 units over a 0.02 s fixed step gives
                 // 1000, which AddAngularImpulse clamps.
